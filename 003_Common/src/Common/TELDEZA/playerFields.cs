@@ -1,0 +1,137 @@
+namespace Common.TELDEZA
+{
+	/// <summary>
+	/// Column positions for player rows; the row is 111 columns wide, from 0 to AGE at 110.
+	/// </summary>
+	public enum playerFields
+	{
+		Id = 0,
+		Name = 1,
+		ShownNames = 2,
+		Story = 3,
+		PreferredZone = 4,
+		Number = 5,
+		StrongHand = 6,
+		/// <summary>
+		/// Raw attribute columns run from Speed at 7 to Fake at 46.
+		/// </summary>
+		Speed = 7,
+		Strength = 8,
+		InsideShot = 9,
+		JumpShot2 = 10,
+		JumpShot3 = 11,
+		Pullup = 12,
+		InsideDef = 13,
+		OutsideDef = 14,
+		Driving = 15,
+		Layup = 16,
+		Handing = 17,
+		Passing = 18,
+		PassVison = 19,
+		ShotContest = 20,
+		Rebounding = 21,
+		ShootTime = 22,
+		ShotIQ = 23,
+		DefenceIQ = 24,
+		Stamina = 25,
+		BoxOut = 26,
+		FreeThrow = 27,
+		Steal = 28,
+		Block = 29,
+		AttackFoul = 30,
+		DefendFoul = 31,
+		Dunk = 32,
+		Hook = 33,
+		FadeAway = 34,
+		BankShot = 35,
+		React = 36,
+		SpaceOut = 37,
+		HelpDefence = 38,
+		Charge = 39,
+		FastBreak = 40,
+		Offball = 41,
+		PickRoll = 42,
+		DrawFoul = 43,
+		Screen = 44,
+		OffensiveRebound = 45,
+		Fake = 46,
+		Transition = 47,
+		/// <summary>
+		/// Group ratings run from 48 to 59, followed by per-position abilities C through PG at 60
+		/// to 64.
+		/// </summary>
+		InsideScoring = 48,
+		OutsideScoring = 49,
+		OffensiveFundamental = 50,
+		Playmaking = 51,
+		InsideDefense = 52,
+		OutsideDefense = 53,
+		DefensiveFundamental = 54,
+		Rebounding2 = 55,
+		Physical = 56,
+		Offense = 57,
+		Defense = 58,
+		Overall = 59,
+		AbilityC = 60,
+		AbilityPF = 61,
+		AbilitySF = 62,
+		AbilitySG = 63,
+		AbilityPG = 64,
+		/// <summary>
+		/// Temp and Spare columns reserve indexes 65 to 106, so the columns after them stay at
+		/// fixed positions.
+		/// </summary>
+		Temp1 = 65,
+		Temp2 = 66,
+		Temp3 = 67,
+		Temp4 = 68,
+		Temp5 = 69,
+		Temp6 = 70,
+		Temp7 = 71,
+		Spare1 = 72,
+		Spare2 = 73,
+		Spare3 = 74,
+		Spare4 = 75,
+		Spare5 = 76,
+		Spare6 = 77,
+		Spare7 = 78,
+		Spare8 = 79,
+		Spare9 = 80,
+		Spare10 = 81,
+		Spare11 = 82,
+		Spare12 = 83,
+		Spare13 = 84,
+		Spare14 = 85,
+		Spare15 = 86,
+		Spare16 = 87,
+		Spare17 = 88,
+		Spare18 = 89,
+		Spare19 = 90,
+		Spare20 = 91,
+		Spare21 = 92,
+		Spare22 = 93,
+		Spare23 = 94,
+		Spare24 = 95,
+		Spare25 = 96,
+		Spare26 = 97,
+		Spare27 = 98,
+		Spare28 = 99,
+		Spare29 = 100,
+		Spare30 = 101,
+		Spare31 = 102,
+		Spare32 = 103,
+		Spare33 = 104,
+		Spare34 = 105,
+		Spare35 = 106,
+		/// <summary>
+		/// Height, BMI and age follow the reserved block; changing its size shifts these four
+		/// columns.
+		/// </summary>
+		HeightMS = 107,
+		HeightIS = 108,
+		BMI = 109,
+		AGE = 110,
+	}
+	
+	
+}
