@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+
+namespace TalveNia.Framework
+{
+    /// <summary>
+    /// 调度管理器：把其他线程的回调放到主线程下一帧执行
+    /// </summary>
+    public class ScheduleManager : ITicker
+    {
+        private readonly object m_lock = new object();
+        private List<Action> m_nextFrame = new List<Action>();
+        private List<Action> m_running = new List<Action>();
+
+        /// <summary>
+        /// Safe to call from any thread; the action runs on the main thread in the next Tick.
+        /// </summary>
+        public void ScheduleNextFrame(Action action)
+        {
+            lock (m_lock)
+            {
+                m_nextFrame.Add(action);
+            }
+        }
+
+        public bool Init(Facade facade) { return true; }
+
+        public void Tick()
+        {
+            lock (m_lock)
+            {
+                List<Action> swap = m_running;
+                m_running = m_nextFrame;
+                m_nextFrame = swap;
+            }
+            for (int i = 0; i < m_running.Count; ++i)
+            {
+                try
+                {
+                    m_running[i]();
+                }
+                catch (Exception e)
+                {
+                    ConsoleHelper.LogError("<ScheduleManager> " + e);
+                }
+            }
+            m_running.Clear();
+        }
+
+        public void Clear()
+        {
+            lock (m_lock)
+            {
+                m_nextFrame.Clear();
+            }
+        }
+
+        public void Destroy() { Clear(); }
+    }
+}

@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using TalveNia.Framework;
+using Xunit;
+
+public class StartUpTests
+{
+    [Fact]
+    public void StartRunsStartUpCommandAndLuaMain()
+    {
+        using (GameLoop game = new GameLoop())
+        {
+            List<object> messages = new List<object>();
+            game.Run(1);
+            Assert.True(AppFacade.Msg.IsDefined((int)MessageConstId.LANUCH_CLOSE));
+            Assert.True(AppFacade.Msg.IsDefined("NEW_VERSION_RECOMEND"));
+            AppFacade.Msg.RegisterByID((int)MessageConstId.LANUCH_MESSAGE, m => messages.Add(m.Body));
+            bool closed = false;
+            AppFacade.Msg.RegisterByID((int)MessageConstId.LANUCH_CLOSE, m => closed = true);
+            game.Run(5);
+            Assert.True(closed);
+            Assert.Contains("加载完成", messages);
+            Assert.Contains(game.Log, l => l.Contains("Lua Main() started"));
+            Assert.NotNull(AppFacade.Lua.State);
+
+            // Installed tickers run: the schedule queue runs an action on the next frame.
+            bool ran = false;
+            AppFacade.Sche.ScheduleNextFrame(() => ran = true);
+            game.Run(1);
+            Assert.True(ran);
+        }
+    }
+
+    [Fact]
+    public void UnreachableNetworkRunsNetworkBreakCommand()
+    {
+        using (GameLoop game = new GameLoop(reachable: false))
+        {
+            bool broken = false;
+            game.Run(1);
+            Assert.Contains(game.Log, l => l.Contains("<NetworkBreakCommand> 网络连接失败"));
+            Assert.DoesNotContain(game.Log, l => l.Contains("<StartUpCommand>"));
+            game.Run(5);
+            Assert.Null(AppFacade.Lua.State);
+        }
+    }
+}
