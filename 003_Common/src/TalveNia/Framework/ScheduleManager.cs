@@ -11,6 +11,7 @@ namespace TalveNia.Framework
         private readonly object m_lock = new object();
         private List<Action> m_nextFrame = new List<Action>();
         private List<Action> m_running = new List<Action>();
+        private readonly List<ScheduleBase> m_schedules = new List<ScheduleBase>();
 
         /// <summary>
         /// Safe to call from any thread; the action runs on the main thread in the next Tick.
@@ -20,6 +21,17 @@ namespace TalveNia.Framework
             lock (m_lock)
             {
                 m_nextFrame.Add(action);
+            }
+        }
+
+        /// <summary>
+        /// Runs the schedule every frame until it is over; one whose InitFunction answers false is dropped.
+        /// </summary>
+        public void AddSchedule(ScheduleBase schedule)
+        {
+            if (schedule.InitFunction())
+            {
+                m_schedules.Add(schedule);
             }
         }
 
@@ -45,6 +57,12 @@ namespace TalveNia.Framework
                 }
             }
             m_running.Clear();
+
+            foreach (ScheduleBase schedule in m_schedules.ToArray())
+            {
+                schedule.Step(UnityEngine.Time.deltaTime);
+            }
+            m_schedules.RemoveAll(s => s.IsOver);
         }
 
         public void Clear()
@@ -53,6 +71,7 @@ namespace TalveNia.Framework
             {
                 m_nextFrame.Clear();
             }
+            m_schedules.Clear();
         }
 
         public void Destroy() { Clear(); }

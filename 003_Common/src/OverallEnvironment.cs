@@ -1,0 +1,10 @@
+/// <summary>
+/// 运行环境
+/// </summary>
+public enum OverallEnvironment
+{
+    LOCAL,
+    PRODUCTION,
+    CUSTOM,
+    XIANYU,
+}
