@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using TalveNia.HttpLib;
+using Xunit;
+
+public class NetworkTests
+{
+    static int FreePort()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        int port = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        return port;
+    }
+
+    [Fact]
+    public void QueuedGetAndPostRunOneAfterTheOtherAndAnswerOnTheMainThread()
+    {
+        string url = "http://127.0.0.1:" + FreePort() + "/";
+        List<string> seen = new List<string>();
+        using (HttpListener server = new HttpListener())
+        using (GameLoop game = new GameLoop())
+        {
+            server.Prefixes.Add(url);
+            server.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext c;
+                    try { c = server.GetContext(); } catch { return; }
+                    string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                    lock (seen) { seen.Add(c.Request.HttpMethod + c.Request.Url.AbsolutePath + body); }
+                    // The GET reply is chunked: it has no Content-Length.
+                    byte[] reply = Encoding.UTF8.GetBytes("re:" + c.Request.Url.AbsolutePath + body);
+                    if (body == "") { c.Response.SendChunked = true; } else { c.Response.ContentLength64 = reply.Length; }
+                    c.Response.OutputStream.Write(reply, 0, reply.Length);
+                    c.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+
+            int main = Environment.CurrentManagedThreadId;
+            List<string> replies = new List<string>();
+            // Each reply notes how many requests the server had seen and whether it came on the main thread.
+            Action<byte[]> done = b => { lock (seen) { replies.Add(Encoding.UTF8.GetString(b) + seen.Count + (Environment.CurrentManagedThreadId == main)); } };
+            AppFacade.Net.Http.Get(url + "a", done);
+            AppFacade.Net.Http.Get(url + "dropped", done);
+            AppFacade.Net.Clear();
+            AppFacade.Net.Http.Post(url + "b", Encoding.UTF8.GetBytes("ping"), done);
+            Assert.True(AppFacade.Net.Http.IsConnectOccupied);
+            game.RunUntil(() => replies.Count == 2);
+            Assert.Equal(new[] { "re:/a1True", "re:/bping2True" }, replies);
+            Assert.Equal(new[] { "GET/a", "POST/bping" }, seen);
+            Assert.False(AppFacade.Net.Http.IsConnectOccupied);
+        }
+    }
+
+    [Fact]
+    public void RefusedConnectionIsRetriedThenReportedAsFailure()
+    {
+        int attempts = 0;
+        Request.ConnectionIssue count = ex => Interlocked.Increment(ref attempts);
+        Request.ConnectFailed += count;
+        try
+        {
+            using (GameLoop game = new GameLoop())
+            {
+                Exception failed = null;
+                bool answered = false;
+                AppFacade.Net.Http.OnConnectFailed = ex => failed = ex;
+                AppFacade.Net.Http.Get("http://127.0.0.1:" + FreePort() + "/", b => answered = true);
+                game.RunUntil(() => failed != null);
+                Assert.Equal(5, attempts);
+                Assert.IsType<WebException>(failed);
+                Assert.False(answered);
+                Assert.False(AppFacade.Net.Http.IsConnectOccupied);
+            }
+        }
+        finally { Request.ConnectFailed -= count; }
+    }
+}
