@@ -8,6 +8,9 @@ namespace UnityEngine
 {
     public class AudioClip : Object
     {
+        public delegate void PCMReaderCallback(float[] data);
+        public delegate void PCMSetPositionCallback(int position);
+
         public float length { get; set; }
     }
 
