@@ -14,6 +14,8 @@ using KeraLua;
 
 namespace LuaInterface
 {
+    public enum LuaGCOptions { LUA_GCSTOP = 0, LUA_GCRESTART = 1, LUA_GCCOLLECT = 2, LUA_GCCOUNT = 3, LUA_GCCOUNTB = 4, LUA_GCSTEP = 5 }
+
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
     public delegate int LuaCSFunction(IntPtr L);
 
@@ -57,11 +59,11 @@ namespace LuaInterface
 
     public static class Debugger
     {
-        public static void Log(string msg) { Console.WriteLine(msg); }
-        public static void Log(string fmt, params object[] args) { Console.WriteLine(fmt, args); }
-        public static void LogWarning(string msg) { Console.WriteLine("[warning] " + msg); }
+        public static void Log(string msg) { UnityEngine.Debug.Log(msg); }
+        public static void Log(string fmt, params object[] args) { Log(string.Format(fmt, args)); }
+        public static void LogWarning(string msg) { UnityEngine.Debug.LogWarning(msg); }
         public static void LogWarning(string fmt, params object[] args) { LogWarning(string.Format(fmt, args)); }
-        public static void LogError(string msg) { Console.Error.WriteLine("[error] " + msg); }
+        public static void LogError(string msg) { UnityEngine.Debug.LogError(msg); }
         public static void LogError(string fmt, params object[] args) { LogError(string.Format(fmt, args)); }
     }
 
