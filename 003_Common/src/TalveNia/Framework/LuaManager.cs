@@ -24,13 +24,16 @@ namespace TalveNia.Framework
         public LuaState State { get { return m_LuaState; } }
 
         /// <summary>
-        /// Creates the state, runs Main.lua from Resources/Lua and calls its Main().
+        /// Creates the state, binds every wrap and the delegate factories, runs Main.lua from Resources/Lua
+        /// and calls its Main().
         /// </summary>
         public void StartLua()
         {
             m_LuaState = new LuaState();
             m_LuaState.AddSearchPath(Path.Combine(Application.dataPath, "Resources/" + LuaFolder));
             m_LuaState.Start();
+            LuaBinder.Bind(m_LuaState);
+            DelegateFactory.Register();
             DoFile(MainFile);
             CallFunction(MainFunction);
         }

@@ -1,0 +1,22 @@
+using LuaInterface;
+
+/// <summary>
+/// 注册所有Wrap到Lua：类按完整名字（TalveNia.Framework.MessageSystem），静态库按各自名字（IOUtility）
+/// </summary>
+public static class LuaBinder
+{
+    public static void Bind(LuaState L)
+    {
+        L.BeginModule(null);
+        IOUtilityWrap.Register(L);
+        ScheduleCreaterWrap.Register(L);
+        OverallEnvironmentWrap.Register(L);
+        TalveNia_Framework_MessageSystemWrap.Register(L);
+        TalveNia_Framework_MessageWrap.Register(L);
+        TalveNia_Framework_AssetsManagerWrap.Register(L);
+        TalveNia_Framework_AudioManagerWrap.Register(L);
+        TalveNia_Framework_ScheduleBaseWrap.Register(L);
+        TalveNia_Framework_UnityServerTools_EPlatformTypeWrap.Register(L);
+        L.EndModule();
+    }
+}
