@@ -1,8 +1,6 @@
 using BattleLogic.Manager;
-using Common.Battle;
 using Common.TELDEZA;
 using FluentBehaviourTree;
-using GBL;
  
 
 namespace BattleLogic
@@ -46,7 +44,7 @@ namespace BattleLogic
                 int totalCount = this.gameInfo.Ball.GetCurTask().Param1;
                 int currentCount = this.gameInfo.Ball.GetCurTask().Param2;
                 int via = this.gameInfo.Ball.GetCurTask().Param3; //是否进攻
-                Common.Battle.Player player = this.gameInfo.Ball.GetCurTask().TargetPlayer;
+                Player player = this.gameInfo.Ball.GetCurTask().TargetPlayer;
                 bool success = this.gameInfo.Ball.GetCurTask().Success;
                 Field attackField = player.OwnerTeam.AttackField;
 

@@ -1,7 +1,6 @@
 using FluentBehaviourTree;
 
 
-using Common.Battle;
 namespace BattleLogic
 {
     public class BallLocationNode : BallBaseUpdateNode

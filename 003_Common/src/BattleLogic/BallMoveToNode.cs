@@ -1,7 +1,6 @@
 using FluentBehaviourTree;
 
 
-using Common.Battle;
 namespace BattleLogic
 {
     /// <summary>

@@ -1,9 +1,7 @@
 using FluentBehaviourTree;
 
 
-using Common.Battle;
 using Common.TELDEZA;
-using GBL;
 namespace BattleLogic
 {
     public class BallOnTheFloorBounce : BallBaseUpdateNode

@@ -1,6 +1,5 @@
 using FluentBehaviourTree;
 using Common.TELDEZA;
-using Debugger;
 
 namespace BattleLogic
 {

@@ -4,7 +4,6 @@ namespace BattleLogic
     using Entity.BattleLogic;
     using Entity.DBEntity;
     using Common.TELDEZA;
-    using Common.NetData;
     using Common;
 
     public class GameInfoInitHelper

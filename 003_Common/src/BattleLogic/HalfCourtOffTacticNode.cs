@@ -1,8 +1,6 @@
 using BattleLogic.Manager;
 using Common;
 using Common.TELDEZA;
-using Debugger;
-using Factory;
 using FluentBehaviourTree;
 
 namespace BattleLogic
@@ -105,7 +103,7 @@ namespace BattleLogic
                 {
                     if (this.TacDriveToAtkCourt.IsHaveAbilityToDriveToAtkCourt(handler))
                     {
-                        int speedLevel = BattleLogic.Manager.SpeedManager.Instance.GetSpeedNormal(handler, gameInfo.RandomSpeed());
+                        int speedLevel = SpeedManager.Instance.GetSpeedNormal(handler, gameInfo.RandomSpeed());
                         GameTask task = handler.LastDoTask;
                         // Clears the handler's previous task so it does not keep running beside
                         // the move to the delay court.

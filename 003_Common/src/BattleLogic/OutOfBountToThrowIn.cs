@@ -1,7 +1,6 @@
 using FluentBehaviourTree;
 using Common.TELDEZA;
 using UnityEngine;
-using Debugger;
 
 
 namespace BattleLogic {

@@ -1,4 +1,3 @@
-using Common.Math;
 using Common.TELDEZA;
 using FluentBehaviourTree;
 

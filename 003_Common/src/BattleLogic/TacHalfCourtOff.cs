@@ -4,8 +4,6 @@ using Common;
 using Common.TELDEZA;
 using Utility;
 using Common.Manager;
-using ClientData.ClientModel;
-using Common.Helper;
 using BattleLogic;
 
 namespace BattleLogic

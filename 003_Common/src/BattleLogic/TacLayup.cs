@@ -1,10 +1,7 @@
 using System.Collections.Generic;
-using Assets.Script.BattleLogic.Define;
 using BattleLogic.Manager;
 using Common;
 using Common.TELDEZA;
-using Debugger;
-using Factory;
 
 namespace BattleLogic
 {
@@ -55,7 +52,7 @@ public class TacLayup : TacBase
             {
                 task.TargetPos = gameInfo.AttackTeam.AttackBasket;
             }
-            int speedLevel = BattleLogic.Manager.SpeedManager.Instance.GetSpeedAccelerate(shooter, gameInfo.RandomSpeed());
+            int speedLevel = SpeedManager.Instance.GetSpeedAccelerate(shooter, gameInfo.RandomSpeed());
             task.SpeedLevel = speedLevel;
             task.FinishFrame = task.CalcTimeBySpeed(shooter.GetSpeedByLevel(speedLevel));
             shooter.SetCurrentTask(task, true);

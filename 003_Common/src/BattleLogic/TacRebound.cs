@@ -1,11 +1,5 @@
 using Common;
 using Common.Manager;
-using BattleDefine;
-using BetaLogic.Others;
-using BattleMakeStat;
-using BetaUnity;
-using BattleReviewEvent;
-using BattleSpeed;
 using BattleLogic;
 using Common.TELDEZA;
 

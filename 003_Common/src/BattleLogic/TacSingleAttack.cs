@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Resource;
 using Common;
-using BattleLogic.Entity;
+using Entity;
 using Common.TELDEZA;
-using LanguageMgr;
 
 //射击 走篮 中投
 namespace BattleLogic

@@ -1,7 +1,5 @@
-using Common.Battle;
 using Common.TELDEZA;
 using Entity.BattleLogic;
-using GBL;
 using System;
 using System.Collections.Generic;
 using System.Linq;

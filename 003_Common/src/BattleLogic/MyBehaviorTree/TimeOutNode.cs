@@ -1,7 +1,5 @@
-using BattleLogic.Mgr;
 using Common;
 using Common.Manager;
-using Debugger;
 using FluentBehaviourTree;
 
 namespace BattleLogic.MyBehaviorTree

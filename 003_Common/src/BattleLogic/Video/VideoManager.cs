@@ -4,8 +4,6 @@ using System.Linq;
 using Entity.DBEntity;
 using System.IO;
 using BattleLogic.Video;
-using FileLib;
-using LogicCore;
 using UnityEngine;
 
 namespace BattleLogic.Video

@@ -1,0 +1,9 @@
+namespace BattleLogic
+{
+    /// <summary>
+    /// 集锦片段类型
+    /// </summary>
+    public enum EHighLightType
+    {
+    }
+}

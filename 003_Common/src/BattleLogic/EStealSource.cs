@@ -1,0 +1,10 @@
+namespace BattleLogic
+{
+    /// <summary>
+    /// 抢断的来源
+    /// </summary>
+    public enum EStealSource
+    {
+        FoulTac
+    }
+}

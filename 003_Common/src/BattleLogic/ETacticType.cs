@@ -1,0 +1,10 @@
+namespace BattleLogic
+{
+    /// <summary>
+    /// 出手战术
+    /// </summary>
+    public enum ETacticType
+    {
+        ShotLowering
+    }
+}

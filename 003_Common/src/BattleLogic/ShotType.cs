@@ -1,0 +1,11 @@
+namespace BattleLogic
+{
+    /// <summary>
+    /// 出手方式
+    /// </summary>
+    public enum ShotType
+    {
+        FreeThrow,
+        AlleyOop
+    }
+}
