@@ -244,6 +244,8 @@ namespace LuaInterface
 
         public static void Push(IntPtr L, Array array) { PushObject(L, array); }
         public static void Push(IntPtr L, Delegate d) { PushObject(L, d); }
+        // Unity objects convert to bool implicitly, so without this they would bind to Push(bool).
+        public static void Push(IntPtr L, UnityEngine.Object o) { PushObject(L, o); }
 
         // Any value by its runtime type: null, bool, numbers, string, enum, LuaFunction/LuaTable,
         // IntPtr (light userdata), everything else as an object userdata.
