@@ -35,7 +35,6 @@ public class StartUpTests
     {
         using (GameLoop game = new GameLoop(reachable: false))
         {
-            bool broken = false;
             game.Run(1);
             Assert.Contains(game.Log, l => l.Contains("<NetworkBreakCommand> 网络连接失败"));
             Assert.DoesNotContain(game.Log, l => l.Contains("<StartUpCommand>"));
