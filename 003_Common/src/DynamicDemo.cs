@@ -6,6 +6,7 @@ public class TestDynamicData : IDynamicData
 {
     public TestDynamicData()
     {
+        Name = "Test";
     }
     public int TestInt { set; get; }
     public short TestShort { set; get; }

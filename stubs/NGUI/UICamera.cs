@@ -22,6 +22,13 @@ public class UICamera : MonoBehaviour
     public delegate int GetTouchCountCallback();
     public delegate Touch GetTouchCallback(int param0);
 
+    /// <summary>NGUI's delivery of an input event (OnPress, OnClick ...) to the components of the object
+    /// under the touch.</summary>
+    public static void Notify(GameObject go, string funcName, object obj)
+    {
+        if (go != null && go.activeInHierarchy) { go.SendMessage(funcName, obj); }
+    }
+
     public class MouseOrTouch { }
 
     public class Touch { }

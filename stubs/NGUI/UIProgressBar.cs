@@ -5,4 +5,13 @@ public class UIProgressBar : MonoBehaviour
 {
     public delegate void OnDragFinished();
     public delegate void OnDraging();
+
+    private float m_value;
+
+    /// <summary>The fill, 0 to 1.</summary>
+    public float value
+    {
+        get { return m_value; }
+        set { m_value = Mathf.Clamp01(value); }
+    }
 }

@@ -55,6 +55,11 @@ namespace UnityEngine
         public byte[] encoded { get; private set; }
 
         public bool LoadImage(byte[] data) { encoded = data; return data != null && data.Length > 0; }
+
+        /// <summary>Reads from RenderTexture.active; no pixel is copied.</summary>
+        public void ReadPixels(Rect source, int destX, int destY) { }
+
+        public void Apply() { }
     }
 
     public class AssetBundle : Object

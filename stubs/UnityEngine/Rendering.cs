@@ -21,6 +21,36 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public delegate void CameraCallback(Camera cam);
+
+        /// <summary>Where Render draws; null is the screen.</summary>
+        public RenderTexture targetTexture { get; set; }
+
+        public void Render() { }
+    }
+
+    public class RenderTexture : Texture
+    {
+        /// <summary>The texture ReadPixels reads from.</summary>
+        public static RenderTexture active { get; set; }
+
+        public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
+
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer) { return new RenderTexture(width, height, depthBuffer); }
+
+        public static void ReleaseTemporary(RenderTexture temp) { }
+    }
+
+    /// <summary>Copies between textures through a material; no pixel is drawn.</summary>
+    public static class Graphics
+    {
+        public static void Blit(Texture source, RenderTexture dest) { }
+
+        public static void BlitMultiTap(Texture source, RenderTexture dest, Material mat, params Vector2[] offsets) { }
+    }
+
+    public class Animator : Behaviour
+    {
+        public void SetTrigger(string name) { }
     }
 
     public class MeshFilter : Component { }

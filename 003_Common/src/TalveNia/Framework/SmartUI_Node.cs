@@ -2,6 +2,61 @@ using UnityEngine;
 
 namespace TalveNia.Framework
 {
+    /// <summary>
+    /// 带进入/退出动作的界面节点：激活时播放进入动作，Hide播放退出动作，等它播完再隐藏节点
+    /// </summary>
+    public abstract class SmartUI_Node : MonoBehaviour
+    {
+        private Coroutine m_ExitRoutine;
+
+        protected virtual void Awake()
+        {
+        }
+
+        protected virtual void OnEnable()
+        {
+            _PlayEntryAction();
+        }
+
+        protected virtual void OnDisable()
+        {
+            _ResetNode();
+        }
+
+        /// <summary>
+        /// 播放退出动作，等它返回的秒数后隐藏节点
+        /// </summary>
+        public void Hide()
+        {
+            if (m_ExitRoutine == null && gameObject.activeInHierarchy)
+            {
+                m_ExitRoutine = StartCoroutine(_HideAfter(_PlayExitAction()));
+            }
+        }
+
+        private System.Collections.IEnumerator _HideAfter(float duration)
+        {
+            yield return new WaitForSeconds(duration);
+            gameObject.SetActive(false);
+        }
+
+        /// <summary>
+        /// 回到初始状态：停止未完成的退出
+        /// </summary>
+        protected virtual void _ResetNode()
+        {
+            if (m_ExitRoutine != null)
+            {
+                StopCoroutine(m_ExitRoutine);
+                m_ExitRoutine = null;
+            }
+        }
+
+        protected abstract void _PlayEntryAction();
+
+        protected abstract float _PlayExitAction();
+    }
+
     [RequireComponent(typeof(UnityEngine.Animator))]
     public class SmartUI_WithAnimator : SmartUI_Node
     {
