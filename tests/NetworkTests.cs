@@ -58,6 +58,12 @@ public class NetworkTests
             Assert.Equal(new[] { "re:/a1True", "re:/bping2True" }, replies);
             Assert.Equal(new[] { "GET/a", "POST/bping" }, seen);
             Assert.False(AppFacade.Net.Http.IsConnectOccupied);
+
+            // AssetsManager downloads through the same library.
+            string text = null;
+            AppFacade.Assets.DownLoadText(url + "t", t => text = t);
+            game.RunUntil(() => text != null);
+            Assert.Equal("re:/t", text);
         }
     }
 
