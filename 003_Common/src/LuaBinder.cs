@@ -17,6 +17,12 @@ public static class LuaBinder
         TalveNia_Framework_AudioManagerWrap.Register(L);
         TalveNia_Framework_ScheduleBaseWrap.Register(L);
         TalveNia_Framework_UnityServerTools_EPlatformTypeWrap.Register(L);
+        CSUnity_SDKServiceWrap.Register(L);
+        CSUnity_SDKService_ParamsWrap.Register(L);
+        HelpshiftUtilityWrap.Register(L);
+        ServerSignWrap.Register(L);
+        EasyAlphabetArabic_EasyArabicCoreWrap.Register(L);
+        WechatRespModel_SendAuthRespWrap.Register(L);
         L.EndModule();
     }
 }

@@ -15,6 +15,12 @@ namespace TalveNia.Framework
         public int ApplicationVersion;
         public string UpdateServerUrl;
         public int UpdateServerPort;
+        /// <summary>服务器请求签名的密钥（ServerSign）</summary>
+        public string ServerSignKey;
+        /// <summary>客服Helpshift的安装参数</summary>
+        public string HelpshiftApiKey;
+        public string HelpshiftDomain;
+        public string HelpshiftAppId;
 
         public static GameSettings Instance
         {
