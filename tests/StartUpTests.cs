@@ -27,6 +27,14 @@ public class StartUpTests
             AppFacade.Sche.ScheduleNextFrame(() => ran = true);
             game.Run(1);
             Assert.True(ran);
+
+            // The host's pause and resume reach AppFacade once per change.
+            List<int> sent = new List<int>();
+            AppFacade.Msg.RegisterByIDArray(new[] { (int)MessageConstId.APP_PAUSE, (int)MessageConstId.APP_RESUME }, m => sent.Add(m.ID));
+            UnityEngine.Engine.SendApplicationPause(true);
+            UnityEngine.Engine.SendApplicationPause(true);
+            UnityEngine.Engine.SendApplicationPause(false);
+            Assert.Equal(new[] { (int)MessageConstId.APP_PAUSE, (int)MessageConstId.APP_RESUME }, sent);
         }
     }
 
