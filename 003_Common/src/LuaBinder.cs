@@ -7,6 +7,13 @@ public static class LuaBinder
 {
     public static void Bind(LuaState L)
     {
+        // Fix64 and TimeData travel as plain numbers (TimeData as its deltaTime).
+        StackTraits<Common.Fix64>.Push = (l, v) => LuaDLL.lua_pushnumber(l, (double)v);
+        StackTraits<Common.Fix64>.Check = (l, pos) => (Common.Fix64)LuaDLL.luaL_checknumber(l, pos);
+        StackTraits<Common.Fix64>.To = (l, pos) => (Common.Fix64)LuaDLL.lua_tonumber(l, pos);
+        TypeTraits<Common.Fix64>.Check = LuaDLL.lua_isnumber;
+        StackTraits<FluentBehaviourTree.TimeData>.Check = (l, pos) => new FluentBehaviourTree.TimeData((float)LuaDLL.luaL_checknumber(l, pos));
+
         L.BeginModule(null);
         IOUtilityWrap.Register(L);
         ScheduleCreaterWrap.Register(L);

@@ -100,6 +100,7 @@ namespace LuaInterface
         public static int lua_type(IntPtr L, int idx) { return (int)Lu(L).Type(idx); }
         public static bool lua_isnil(IntPtr L, int idx) { return Lu(L).Type(idx) == LuaType.Nil; }
         public static int lua_isuserdata(IntPtr L, int idx) { return Lu(L).IsUserData(idx) ? 1 : 0; }
+        public static bool lua_isnumber(IntPtr L, int idx) { return Lu(L).Type(idx) == LuaType.Number; }
         public static void lua_pushnil(IntPtr L) { Lu(L).PushNil(); }
         public static void lua_pushboolean(IntPtr L, bool b) { Lu(L).PushBoolean(b); }
         public static void lua_pushinteger(IntPtr L, long n) { Lu(L).PushInteger(n); }
