@@ -5,5 +5,8 @@ namespace BattleLogic
     /// </summary>
     public enum EBallOnTheFloorSourceType
     {
+        Block,
+        Steal,
+        PassBall
     }
 }

@@ -5,6 +5,8 @@ namespace BattleLogic
     /// </summary>
     public enum EFoulType
     {
-        FoulTac
+        FoulTac,
+        Shot,
+        Drive
     }
 }

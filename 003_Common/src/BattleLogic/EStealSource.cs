@@ -5,6 +5,9 @@ namespace BattleLogic
     /// </summary>
     public enum EStealSource
     {
-        FoulTac
+        FoulTac,
+        OneOnOne,
+        PassBall,
+        Drive
     }
 }

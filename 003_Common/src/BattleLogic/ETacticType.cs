@@ -5,6 +5,6 @@ namespace BattleLogic
     /// </summary>
     public enum ETacticType
     {
-        ShotLowering
+        ShotLowering = (int)ShotType.Layup
     }
 }

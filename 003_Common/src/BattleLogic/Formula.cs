@@ -265,6 +265,23 @@ namespace BattleLogic
         }
 
         /// <summary>
+        /// 接发球的安全距离（厘米）：防守人在这个距离上时接球人要换位置接球
+        /// </summary>
+        public static int GetSafeGetBallRadius(Player player, Position throwInPos)
+        {
+            return ParameterManager.Instance.GetValue(ParameterEnum.DefMinDis) + ParameterManager.Instance.GetValue(ParameterEnum.PlayerArea);
+        }
+
+        /// <summary>
+        /// 盯人距离（厘米）：DefMinDis加上0到PlayerArea的随机数，外线防守每10点近1厘米
+        /// </summary>
+        public static int GetDefDistanceRandom(Player player, GameInfo gameInfo)
+        {
+            int dis = ParameterManager.Instance.GetValue(ParameterEnum.DefMinDis) + gameInfo.RandomNext(0, ParameterManager.Instance.GetValue(ParameterEnum.PlayerArea));
+            return dis - player.GetAttribute(Entity.PlayerAttribute.OutsideDef) / 10;
+        }
+
+        /// <summary>
         /// 定点数四舍五入为整数（.5远离0）
         /// </summary>
         internal static int RoundToInt(Fix64 value)

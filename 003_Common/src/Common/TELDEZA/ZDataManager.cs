@@ -21,7 +21,10 @@ namespace Common.TELDEZA
             "parameter", "filter_keys_name", "player", "player_attribute", "gameshape_influence",
             "gameshape_minute_level", "gameshape_change", "lastminute_timeout", "lastminute_foul",
             "lastminute_attack", "tactic_offensive", "pickroll_type", "passball", "passpercentage",
-            "defencetype", "honorslot", "honorskill", "offball",
+            "defencetype", "honorslot", "honorskill", "offball", "court_zone", "shot_base", "shot_index",
+            "percentage_freethrow", "percentage_dunk", "percentage_jumpshot2", "percentage_jumpshot3",
+            "percentage_insideshot", "percentage_layup", "block_distance", "reb3", "speed_normal", "speed_accelerate",
+            "positional_attacks", "positional_attacks_role", "league_list", "injury_trigger",
         };
 
         private readonly Dictionary<string, TELDEZATable> m_tables = new Dictionary<string, TELDEZATable>();

@@ -1,0 +1,26 @@
+namespace BattleLogic
+{
+    /// <summary>
+    /// 双方技术统计
+    /// </summary>
+    public class BoxScore
+    {
+        private TeamBoxScore home = new TeamBoxScore();
+        private TeamBoxScore away = new TeamBoxScore();
+
+        public TeamBoxScore GetTeamAllBoxScore(TeamType teamType)
+        {
+            return teamType == TeamType.Home ? home : away;
+        }
+
+        public void Add(TeamType teamType, long roleID, BoxScoreType type, int value, bool addTeamBoxScore)
+        {
+            TeamBoxScore team = GetTeamAllBoxScore(teamType);
+            team.GetPerson(roleID).Add(type, value);
+            if (addTeamBoxScore)
+            {
+                team.TeamBox.Add(type, value);
+            }
+        }
+    }
+}
