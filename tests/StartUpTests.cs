@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Common.TELDEZA;
 using TalveNia.Framework;
 using Xunit;
 
@@ -16,9 +17,10 @@ public class StartUpTests
             AppFacade.Msg.RegisterByID((int)MessageConstId.LANUCH_MESSAGE, m => messages.Add(m.Body));
             bool closed = false;
             AppFacade.Msg.RegisterByID((int)MessageConstId.LANUCH_CLOSE, m => closed = true);
-            game.Run(5);
-            Assert.True(closed);
+            game.RunUntil(() => closed);
             Assert.Contains("加载完成", messages);
+            Assert.Contains(game.Log, l => l.Contains("<StartUpCommand> 正在加载配置表..."));
+            Assert.Equal(6, ParameterManager.Instance.GetValue(ParameterEnum.TimeOutInitCount));
             Assert.Contains(game.Log, l => l.Contains("Lua Main() started"));
             Assert.NotNull(AppFacade.Lua.State);
 

@@ -220,6 +220,11 @@ namespace BattleLogic
                 }
             }
             Ball.Update(this);
+            if (Ball.IsInTask(TaskType.Unkown) && Ball.Owner == null && gameEvents.Count == 0 && !IsPause && !TimeOutManager.IsTimeOut)
+            {
+                //没人管的活球成为地板球
+                new TacBallOnTheFloor(this, "地板球").Loose(EBallOnTheFloorSourceType.PassBall, AttackTeam);
+            }
             HomeTeam.Update(this);
             AwayTeam.Update(this);
             CheckShotClock();
@@ -779,7 +784,7 @@ namespace BattleLogic
         /// </summary>
         public int GetPlayerExpectHanlder(Player player)
         {
-            return 55 + 85 * Math.Max(0, curRound.RemainFrame) / TimeFrameConverter.GetFrame(Round.RoundSeconds);
+            return 60 + 110 * Math.Max(0, curRound.RemainFrame) / TimeFrameConverter.GetFrame(Round.RoundSeconds);
         }
 
         /// <summary>

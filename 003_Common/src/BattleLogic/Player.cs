@@ -224,7 +224,8 @@ namespace BattleLogic
             int dis = gameInfo.DisManager.GetDistanceInCMToFieldBasket(gameInfo.Frame, OwnerTeam.AttackField, this);
             int best = 0;
             type = ShotType.JumpShot2;
-            ShotType[] candidates = dis <= 250 ? new[] { ShotType.Layup, ShotType.Dunk, ShotType.InsideShot }
+            ShotType[] candidates = dis <= 150 && GetAttribute(PlayerAttribute.Dunk) >= 60 ? new[] { ShotType.Layup, ShotType.Dunk }
+                : dis <= 300 ? new[] { ShotType.Layup, ShotType.InsideShot }
                 : dis <= 450 ? new[] { ShotType.InsideShot, ShotType.JumpShot2 }
                 : OwnerTeam.AttackField.Is3P(Pos, Position.GetPix(dis)) ? new[] { ShotType.JumpShot3 } : new[] { ShotType.JumpShot2 };
             foreach (ShotType candidate in candidates)

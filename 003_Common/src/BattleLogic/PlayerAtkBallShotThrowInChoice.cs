@@ -27,7 +27,7 @@ namespace BattleLogic
                 return BehaviourTreeStatus.Failure;
             }
             Team team = player.OwnerTeam;
-            Player receiver = team.AskBallPlayer;
+            Player receiver = team.AskBallPlayer != null && !team.AskBallPlayer.IsSamePlayer(player) && gameInfo.IsInBounds(team.AskBallPlayer.Pos) ? team.AskBallPlayer : null;
             int minDis = int.MaxValue;
             for (int i = 0; receiver == null && i < team.PlayerCount; ++i)
             {

@@ -88,7 +88,7 @@ namespace BattleLogic
             int contest = 0;
             foreach (Player defender in gameInfo.TacShot.GetHitRateDefPlayer(shooter, data))
             {
-                int strength = defender.IsInTask(TaskType.PlayerJumpDisturb) || defender.DefShotPercentFrame >= gameInfo.Frame ? 30 : 22;
+                int strength = defender.IsInTask(TaskType.PlayerJumpDisturb) || defender.DefShotPercentFrame >= gameInfo.Frame ? 26 : 20;
                 contest += defender.GetAttribute(PlayerAttribute.ShotContest) * strength * (range - defender.Pos.DistanceActualLength(shooter.Pos)) / Math.Max(1, range);
             }
             return Math.Max(300, rate - Math.Min(contest, rate * 7 / 10));

@@ -24,7 +24,7 @@ namespace BattleLogic
             }
             asker.ForceCalcScoringExpect(gameInfo, false);
             owner.ForceCalcScoringExpect(gameInfo, false);
-            return asker.ScoringExpect > gameInfo.GetPlayerExpectNormal(asker) && asker.ScoringExpect > owner.ScoringExpect + 10 || gameInfo.IsEventHappen(2);
+            return asker.ScoringExpect > gameInfo.GetPlayerExpectNormal(asker) && asker.ScoringExpect > owner.ScoringExpect + 25 || gameInfo.IsEventHappen(1);
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace BattleLogic
     public class TacNewShot : TacBase
     {
         private TacFoul tacFoul;
-        private static readonly int AssistFrame = TimeFrameConverter.GetFrame(5.0);
+        private static readonly int AssistFrame = TimeFrameConverter.GetFrame(3.0);
 
         public TacNewShot(GameInfo gameInfo, string source) : base(gameInfo, source)
         {

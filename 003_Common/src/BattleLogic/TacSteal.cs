@@ -19,7 +19,7 @@ namespace BattleLogic
         {
             int steal = stealer.GetAttribute(PlayerAttribute.Steal);
             int keep = handler.GetAttribute(source == EStealSource.PassBall ? PlayerAttribute.Passing : PlayerAttribute.Handing);
-            int baseValue = source == EStealSource.FoulTac ? 1500 : source == EStealSource.Drive ? 900 : source == EStealSource.PassBall ? 250 : 45;
+            int baseValue = source == EStealSource.FoulTac ? 1500 : source == EStealSource.Drive ? 900 : source == EStealSource.PassBall ? 150 : 25;
             return gameInfo.IsEventHappen((Fix64)(baseValue * 2 * steal / (steal + keep)));
         }
 

@@ -4,7 +4,7 @@ using UnityEngine;
 namespace TalveNia.Framework
 {
     /// <summary>
-    /// 启动流程：加载配置表，启动Lua，关闭加载界面
+    /// 启动流程：加载配置表与战斗规则，启动Lua，关闭加载界面
     /// </summary>
     public static class StartUpCommand
     {
@@ -15,6 +15,14 @@ namespace TalveNia.Framework
 
         static IEnumerator _StartUp()
         {
+            _Report(0.2f, "Login_loading_tables");
+            bool isLoaded = false;
+            TELDEZAUtility.InitAlllTELDEZAFiles(() => isLoaded = true);
+            while (!isLoaded)
+            {
+                yield return null;
+            }
+
             _Report(0.5f, "Login_start_lua");
             yield return null;
             AppFacade.Lua.StartLua();
