@@ -262,6 +262,7 @@ public partial class DelegateFactory
         StackTraits<KTAccountManager.KTShowLoginViewDelegate>.Push = factory.Push_KTAccountManager_KTShowLoginViewDelegate;
         TypeTraits<KTAccountManager.KTShowLoginViewDelegate>.Check = factory.Check_KTAccountManager_KTShowLoginViewDelegate;
         dict.Add(typeof(System.Predicate<UnityEngine.GameObject>), factory.System_Predicate_UnityEngine_GameObject);
+        dict.Add(typeof(BattleLogic.HonorSkillDisplayManager.HonorSkillDisplayHanlder), factory.BattleLogic_HonorSkillDisplayManager_HonorSkillDisplayHanlder);
         DelegateFactoryHook.Create = (t, func, self) => self == null ? CreateDelegate(t, func) : CreateDelegate(t, func, self);
     }
 
@@ -287,6 +288,30 @@ public partial class DelegateFactory
         public System_Predicate_UnityEngine_GameObject_Event(LuaFunction func, LuaTable self) : base(func, self) { }
         public bool Call(UnityEngine.GameObject param0) { return func.Invoke<UnityEngine.GameObject, bool>(param0); }
         public bool CallWithSelf(UnityEngine.GameObject param0) { return func.Invoke<LuaTable, UnityEngine.GameObject, bool>(self, param0); }
+    }
+
+    /// <summary>
+    /// Builds a HonorSkillDisplayHanlder (HonorSkillDisplayManager.HonorSkillDisplayEvent) like its
+    /// neighbours. A null func ignores every display.
+    /// </summary>
+    public BattleLogic.HonorSkillDisplayManager.HonorSkillDisplayHanlder BattleLogic_HonorSkillDisplayManager_HonorSkillDisplayHanlder(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            return param0 => { };
+        }
+        BattleLogic_HonorSkillDisplayManager_HonorSkillDisplayHanlder_Event target = flag ? new BattleLogic_HonorSkillDisplayManager_HonorSkillDisplayHanlder_Event(func, self) : new BattleLogic_HonorSkillDisplayManager_HonorSkillDisplayHanlder_Event(func);
+        BattleLogic.HonorSkillDisplayManager.HonorSkillDisplayHanlder d = flag ? new BattleLogic.HonorSkillDisplayManager.HonorSkillDisplayHanlder(target.CallWithSelf) : new BattleLogic.HonorSkillDisplayManager.HonorSkillDisplayHanlder(target.Call);
+        target.method = d.Method;
+        return d;
+    }
+
+    class BattleLogic_HonorSkillDisplayManager_HonorSkillDisplayHanlder_Event : LuaDelegate
+    {
+        public BattleLogic_HonorSkillDisplayManager_HonorSkillDisplayHanlder_Event(LuaFunction func) : base(func) { }
+        public BattleLogic_HonorSkillDisplayManager_HonorSkillDisplayHanlder_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+        public void Call(BattleLogic.HonorSkillDisplay param0) { func.Call(param0); }
+        public void CallWithSelf(BattleLogic.HonorSkillDisplay param0) { func.Call(self, param0); }
     }
 
     class System_Action_Event : LuaDelegate

@@ -30,6 +30,30 @@ public static class LuaBinder
         ServerSignWrap.Register(L);
         EasyAlphabetArabic_EasyArabicCoreWrap.Register(L);
         WechatRespModel_SendAuthRespWrap.Register(L);
+        BattleLogic_GameInfoWrap.Register(L);
+        BattleLogic_TeamWrap.Register(L);
+        BattleLogic_FieldWrap.Register(L);
+        BattleLogic_GameTaskWrap.Register(L);
+        BattleLogic_CourtObjectWrap.Register(L);
+        BattleLogic_FormulaWrap.Register(L);
+        BattleLogic_BoxScoreTypeWrap.Register(L);
+        BattleLogic_EAddPointTypeWrap.Register(L);
+        BattleLogic_EPlayeByPlayTypeWrap.Register(L);
+        BattleLogic_TeamTypeWrap.Register(L);
+        BattleLogic_PlayByPlayContentWrap.Register(L);
+        PlayByPlayParserWrap.Register(L);
+        BattleLogic_HonorSkillDisplayWrap.Register(L);
+        BattleLogic_HonorSkillDisplayManagerWrap.Register(L);
+        BattleLogic_Manager_HighLightRunWrap.Register(L);
+        BattleLogic_Manager_HighLightSceneWrap.Register(L);
+        BattleLogic_Manager_TeamTimeOutWrap.Register(L);
+        BattleLogic_GameInfoInitHelperWrap.Register(L);
+        Entity_BattleLogic_RosterWrap.Register(L);
+        Entity_DBEntity_DBPlayerWrap.Register(L);
+        Entity_DBEntity_TeamBasicInfoWrap.Register(L);
+        Entity_PlayerAttributeWrap.Register(L);
+        Entity_EEarningAndExpendWrap.Register(L);
+        TELDEZAUtilityWrap.Register(L);
         L.EndModule();
     }
 }

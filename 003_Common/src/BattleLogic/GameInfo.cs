@@ -275,6 +275,7 @@ namespace BattleLogic
                     Player player = team.Players[i];
                     player.UpdateStamina(true);
                     AddPersoanlBoxScore(player, BoxScoreType.FramePlayed, RefreshPhysicalCycle, false);
+                    player.ThisQuarterPlayeFrame += RefreshPhysicalCycle;
                     AddPersoanlBoxScore(player, BoxScoreType.PGFrame + player.Role - 1, RefreshPhysicalCycle, false);
                 }
                 foreach (Player player in team.BenchPlayers)
@@ -332,6 +333,7 @@ namespace BattleLogic
             {
                 team.ResetSepcialTac();
                 team.ClearAllPlayerTask();
+                team.ClearAllPlayerThisQuarterPlayeFrame();
                 Field back = GetAnotherTeam(team).AttackField;
                 for (int i = 0; i < team.PlayerCount; ++i)
                 {

@@ -40,6 +40,10 @@ namespace BattleLogic
         public Fix64 OutSideSingleAtkBuf;
         public int ScoringExpect;
         public int Fouls;
+        /// <summary>
+        /// 本节上场帧数
+        /// </summary>
+        public int ThisQuarterPlayeFrame;
         public PaoweiParam PaoweiParam = new PaoweiParam();
         private Player myPosAttacker;
         private int in3SecondFrame;

@@ -360,6 +360,11 @@ namespace BattleLogic
 
         public void ClearAllPlayerThisQuarterPlayeFrame()
         {
+            for (int i = 0; i < PlayerCount; ++i)
+            {
+                Players[i].ThisQuarterPlayeFrame = 0;
+            }
+            BenchPlayers.ForEach(p => p.ThisQuarterPlayeFrame = 0);
         }
 
         public Player CreateAFans(GameInfo gameInfo)

@@ -33,7 +33,7 @@ namespace TalveNia.Framework
             m_LuaState.AddSearchPath(Path.Combine(Application.dataPath, "Resources/" + LuaFolder));
             m_LuaState.Start();
             LuaBinder.Bind(m_LuaState);
-            DelegateFactory.Register();
+            DelegateFactory.Init();
             DoFile(MainFile);
             CallFunction(MainFunction);
         }

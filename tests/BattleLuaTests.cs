@@ -1,0 +1,72 @@
+using BattleLogic;
+using LuaInterface;
+using TalveNia.Framework;
+using Xunit;
+
+public class BattleLuaTests
+{
+    private static LuaState Start(GameLoop game)
+    {
+        game.Run(1);
+        bool closed = false;
+        AppFacade.Msg.RegisterByID((int)MessageConstId.LANUCH_CLOSE, m => closed = true);
+        game.RunUntil(() => closed);
+        AppFacade.Lua.State.DoString(@"
+            function Team(firstId, attr)
+                local team = Entity.DBEntity.TeamBasicInfo.New()
+                team.name = 'T' .. firstId
+                for i = 0, 7 do
+                    local p = Entity.DBEntity.DBPlayer.New()
+                    p._id = firstId + i
+                    p.name = 'P' .. (firstId + i)
+                    for a = 1, 100 do p.sz_attribute[a] = attr + (a * 37 + i * 101) % 2000 end
+                    team.all_players:Add(p)
+                    team.roster.AllPlayers:Add(p._id)
+                    if i < 5 then team.roster.Starters[i] = p._id else team.roster.BenchPlayers[i - 5] = p._id end
+                end
+                team.LeagueLevel = 1
+                return team
+            end
+            game = BattleLogic.GameInfoInitHelper.InitGameInfoFromDB(11, Team(1000, 5500), Team(2000, 6000), 0, 1)");
+        return AppFacade.Lua.State;
+    }
+
+    [Fact]
+    public void LuaPlaysAMatchAndReadsItsResults()
+    {
+        using (GameLoop game = new GameLoop())
+        {
+            LuaState lua = Start(game);
+            string result = (string)lua.DoStringResult(@"
+                local Home, Away = BattleLogic.TeamType.Home, BattleLogic.TeamType.Away
+                while not game:IsOver() do game:Update() end
+                local board, quarters, players = game:GetScoreBoard(), 0, 0
+                for q = 1, game.Quarter do quarters = quarters + board:GetPoint(Home, q) end
+                for i = 0, 7 do players = players + tonumber(game:GetPersonalBoxScore(Home, 1000 + i, BattleLogic.BoxScoreType.PTS)) end
+                local content = BattleLogic.PlayByPlayContent.New()
+                content.LiveTextId = " + PlayByPlayManager.LiveTextBase + @" + BattleLogic.EPlayeByPlayType.Steal:ToInt()
+                content.QuarterTime = 75
+                content.Param1, content.Param2 = 1002, 2003
+                local text = PlayByPlayParser.New(game, content)
+                return table.concat({ game:GetTotalPoint(Home), quarters, players, game:GetTotalPoint(Away), text:GetContent(),
+                    tostring(text.TargetTeam), text.MessageType, TELDEZAUtility.GetParamterInt(1) }, '|')");
+            string[] parts = result.Split('|');
+            Assert.Equal(parts[0], parts[1]);
+            Assert.Equal(parts[0], parts[2]);
+            Assert.True(int.Parse(parts[0]) > 40 && int.Parse(parts[3]) > 40 && parts[0] != parts[3]);
+            Assert.Equal("01:15 P1002抢断了P2003 " + parts[0] + ":" + parts[3], parts[4]);
+            Assert.Equal("Home|" + (int)EPlayeByPlayType.Steal + "|6", parts[5] + "|" + parts[6] + "|" + parts[7]);
+        }
+    }
+
+    [Fact]
+    public void AWrongArgumentToABattleMethodIsALuaError()
+    {
+        using (GameLoop game = new GameLoop())
+        {
+            LuaState lua = Start(game);
+            Assert.Equal(false, lua.DoStringResult("return pcall(game.GetTotalPoint, game, 'home')"));
+            Assert.Equal(0.0, (double)lua.DoStringResult("return game:GetTotalPoint(BattleLogic.TeamType.Home)"));
+        }
+    }
+}
