@@ -60,13 +60,15 @@ public class BattleLuaTests
     }
 
     [Fact]
-    public void AWrongArgumentToABattleMethodIsALuaError()
+    public void AWrongArgumentToABattleMethodIsALuaErrorAndFix64AndTimeDataAreNumbers()
     {
         using (GameLoop game = new GameLoop())
         {
             LuaState lua = Start(game);
-            Assert.Equal(false, lua.DoStringResult("return pcall(game.GetTotalPoint, game, 'home')"));
-            Assert.Equal(0.0, (double)lua.DoStringResult("return game:GetTotalPoint(BattleLogic.TeamType.Home)"));
+            Assert.Equal("false|90|false|0", lua.DoStringResult(@"
+                local F = BattleLogic.Formula
+                return table.concat({ tostring(pcall(game.GetTotalPoint, game, 'home')), F.GetAngle(F.GetRadian(90)),
+                    tostring(game:IsGameEventsNotNull(1 / 30)), game:GetTotalPoint(BattleLogic.TeamType.Home) }, '|')"));
         }
     }
 }
