@@ -28,7 +28,7 @@ public class MatchTests
     private static GameInfo RosterGame(int seed)
     {
         LoadRules();
-        RosterEx home = new RosterEx(), away = new RosterEx();
+        RosterEx home = new RosterEx { CurMorale = 50 }, away = new RosterEx { CurMorale = 50 };
         for (int i = 0; i < 5; i++)
         {
             home.Starters[i] = 1 + i;

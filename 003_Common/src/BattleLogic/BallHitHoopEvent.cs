@@ -45,6 +45,7 @@ namespace BattleLogic
             bool isOffensive = rebounder.OwnerTeam == shooter.OwnerTeam;
             gameInfo.AddPersoanlBoxScore(rebounder, isOffensive ? BoxScoreType.OREB : BoxScoreType.DREB, 1);
             gameInfo.AddGameInfo(isOffensive ? EPlayeByPlayType.OffRebound : EPlayeByPlayType.DefRebound, rebounder.Id);
+            HonorSkillDisplayManager.Instance.StartEvent(EHonorSkillDisplayEvent.Rebound, rebounder, null);
             if (isOffensive)
             {
                 gameInfo.ResetTo14(false);

@@ -5,5 +5,9 @@ namespace BattleLogic
     /// </summary>
     public enum EHighLightType
     {
+        Shot,
+        Layup,
+        Dunk,
+        Block
     }
 }

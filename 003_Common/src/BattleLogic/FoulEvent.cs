@@ -32,6 +32,7 @@ namespace BattleLogic
             gameInfo.AddPersoanlBoxScore(fouler, BoxScoreType.PF, 1);
             fouler.OwnerTeam.AddFoul(gameInfo.Quarter, 1, gameInfo.QuarterTime);
             gameInfo.AddGameInfo(foul.Param1 == 2 ? EPlayeByPlayType.FoulOnShot : EPlayeByPlayType.FoulNormal, fouler.Id, fouled.Id);
+            gameInfo.DoInjury(EInjuryTriggerType.Collision, fouled);
             int freeThrows = foul.Param1 == 2 ? (int)foul.Param2 : fouler.OwnerTeam.IsNeedBonusFreeThrow(gameInfo.Quarter) ? 2 : 0;
             gameInfo.ClearBallOwner();
             gameInfo.Ball.ClearTask();

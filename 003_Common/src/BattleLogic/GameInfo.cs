@@ -21,6 +21,10 @@ namespace BattleLogic
         public const int OverTimeFinishTime = 300;
         public const int DefaultFinishTime = 2880;
         private static readonly int SecondFrame = TimeFrameConverter.GetFrame(1.0);
+        /// <summary>
+        /// 连续得分至少多少分算集锦
+        /// </summary>
+        private const int HighLightRunPoints = 8;
 
         public bool IsHomeAdvatage = true;
         public QuickSortList<GameEvent> gameEvents = new QuickSortList<GameEvent>();
@@ -136,6 +140,7 @@ namespace BattleLogic
             HomeTeam.InitDefenceRole(AwayTeam);
             AwayTeam.InitDefenceRole(HomeTeam);
             BuildTree();
+            InitHonorSkills();
             GameStatus = EGameStatus.Playing;
             Quarter = 1;
             StartQuarter();
@@ -274,6 +279,7 @@ namespace BattleLogic
                 {
                     Player player = team.Players[i];
                     player.UpdateStamina(true);
+                    CheckStaminaInjury(player);
                     AddPersoanlBoxScore(player, BoxScoreType.FramePlayed, RefreshPhysicalCycle, false);
                     AddPersoanlBoxScore(player, BoxScoreType.PGFrame + player.Role - 1, RefreshPhysicalCycle, false);
                 }
@@ -590,6 +596,7 @@ namespace BattleLogic
         {
             RealFinishTime = (int)GameTotalTime;
             AddGameInfo(EPlayeByPlayType.GameOver, GetTotalPoint(TeamType.Home), GetTotalPoint(TeamType.Away));
+            EndHighLightRun();
             SetOver();
         }
 
@@ -624,6 +631,7 @@ namespace BattleLogic
             TimeOutManager.AddPoint(teamType, point);
             EAddPointType type = shotType == ShotType.FreeThrow ? EAddPointType.FreeThrow : shotType == ShotType.JumpShot3 ? EAddPointType.Point3 : shotType == ShotType.JumpShot2 ? EAddPointType.Middle : EAddPointType.Inside;
             player.OwnerTeam.AddPointType[(int)type] += point;
+            AddHighLightRun(teamType, point, shotType);
             if (quarterFrame <= SecondFrame && shotType != ShotType.FreeThrow)
             {
                 BuzzerBeater.SetBuzzerBeater(Frame, player.Id, player.Name);
@@ -813,14 +821,49 @@ namespace BattleLogic
         }
 
         /// <summary>
-        /// 受伤判定（伤病表的概率）
+        /// 受伤判定（伤病表的概率）：只算需要计算伤病的球队（AI球队不算），受伤的记入球队伤病名单
         /// </summary>
         public void DoInjury(EInjuryTriggerType type, Player player)
         {
-            if (player.OwnerTeam.IsNeedCalcInjury && player.GetInjury() == null && Common.Manager.SingletonBase<InjuryManager>.Instance.IsInjury(this, type))
+            if (!player.OwnerTeam.IsNeedCalcInjury || player.GetInjury() != null)
             {
-                player.SetInjury(new InjuryEntity { Frame = Frame });
+                return;
+            }
+            InjuryEntity injury = Common.Manager.SingletonBase<InjuryManager>.Instance.GetInjury(this, type);
+            if (injury != null)
+            {
+                player.SetInjury(injury);
+                player.OwnerTeam.InjuryList[player.Id] = new Entity.DBEntity.PlayerInjury { PlayerId = player.Id, InjuryId = injury.InjuryId, InjuryDays = injury.Days };
                 AddGameInfo(EPlayeByPlayType.Injury, player.Id);
+            }
+        }
+
+        /// <summary>
+        /// 体力低于一半的场上球员每秒可能因疲劳受伤
+        /// </summary>
+        private void CheckStaminaInjury(Player player)
+        {
+            if (player.CurStamina * 2 < player.MaxStamina)
+            {
+                DoInjury(EInjuryTriggerType.Stamina, player);
+            }
+        }
+
+        /// <summary>
+        /// 开赛时记下双方球员（含替补）的荣誉技能
+        /// </summary>
+        private void InitHonorSkills()
+        {
+            foreach (Team team in Teams)
+            {
+                for (int i = 0; i < team.PlayerCount; ++i)
+                {
+                    HonorSkillDisplayManager.Instance.InitPlayerHonorSkillList(team.Players[i]);
+                }
+                foreach (Player player in team.BenchPlayers)
+                {
+                    HonorSkillDisplayManager.Instance.InitPlayerHonorSkillList(player);
+                }
             }
         }
 
@@ -873,9 +916,12 @@ namespace BattleLogic
             AddPersoanlBoxScore(player, type, value, false);
         }
 
+        /// <summary>
+        /// 开始球员的集锦片段；他之前没结束的片段作废
+        /// </summary>
         public void StartHighLight(EHighLightType type, Player player, int param = 0)
         {
-            if (!highLightEnable || openScenes.ContainsKey(player.Id))
+            if (!highLightEnable)
             {
                 return;
             }
@@ -893,6 +939,12 @@ namespace BattleLogic
                 return;
             }
             openScenes.Remove(player.Id);
+            if (score <= 0)
+            {
+                //没成功的不算集锦
+                return;
+            }
+            scene.IsOpen = false;
             scene.EndFrame = Frame;
             scene.Score = score;
             highLightScenes[(int)player.OwnerTeam.TeamType - 1].Add(scene);
@@ -911,6 +963,37 @@ namespace BattleLogic
         public HighLightRun GetCurrentHighLightRun()
         {
             return curRun;
+        }
+
+        /// <summary>
+        /// 一队连续得分（对方未得分）：得分记入当前一段；换成对方得分时，够HighLightRunPoints分的一段存入集锦，再从对方这次得分重新开始
+        /// </summary>
+        private void AddHighLightRun(TeamType teamType, int point, ShotType shotType)
+        {
+            if (!highLightEnable)
+            {
+                return;
+            }
+            if (!curRun.IsStart || curRun.Team != teamType)
+            {
+                EndHighLightRun();
+                curRun.Start(Frame, teamType);
+            }
+            curRun.Points += point;
+            curRun.EndFrame = Frame;
+            if (shotType != ShotType.FreeThrow)
+            {
+                curRun.NotFreeThrowNum++;
+            }
+        }
+
+        private void EndHighLightRun()
+        {
+            if (curRun.IsStart && curRun.Points >= HighLightRunPoints)
+            {
+                highLightRuns.Add(curRun.Clone());
+            }
+            curRun.Reset();
         }
     }
 }

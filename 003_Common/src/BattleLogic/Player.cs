@@ -7,7 +7,8 @@ using Entity.DBEntity;
 namespace BattleLogic
 {
     /// <summary>
-    /// 场上球员。属性按Entity.PlayerAttribute下标存放（×100），GetAttribute取整数值（1-100）
+    /// 场上球员。属性按Entity.PlayerAttribute下标存放（×100），GetAttribute取整数值（1-100），
+    /// 能力属性（Overall之前）按球队士气与化学反应（MoraleManager.GetTeamRate）增减
     /// </summary>
     public class Player : CourtObject
     {
@@ -78,7 +79,11 @@ namespace BattleLogic
 
         public int GetAttrByIndex(int index)
         {
-            return index > 0 && index < Attributes.Length ? Math.Max(1, Attributes[index] / 100) : 1;
+            if (index <= 0 || index >= Attributes.Length)
+            {
+                return 1;
+            }
+            return Math.Max(1, index < (int)PlayerAttribute.Overall ? Attributes[index] * Common.Manager.SingletonBase<MoraleManager>.Instance.GetTeamRate(OwnerTeam) / 1000000 : Attributes[index] / 100);
         }
 
         public Fix64 GetAttrByIndexInFix64(int index)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using FluentBehaviourTree;
 
 namespace BattleLogic
@@ -28,6 +29,7 @@ namespace BattleLogic
             gameInfo.AddPersoanlBoxScore(stealer, BoxScoreType.STL, 1);
             gameInfo.AddPersoanlBoxScore(handler, BoxScoreType.TOV, 1);
             gameInfo.AddGameInfo(EPlayeByPlayType.Steal, stealer.Id, handler.Id);
+            HonorSkillDisplayManager.Instance.StartEvent(EHonorSkillDisplayEvent.Steal, stealer, new List<Player> { handler });
             GameTask hold = new GameTask(name);
             hold.TaskType = TaskType.BallOnThePlayer;
             hold.TargetPlayer = stealer;

@@ -69,6 +69,9 @@ namespace BattleLogic
             {
                 gameInfo.AddPersoanlBoxScore(blocker, BoxScoreType.BLK, 1);
                 gameInfo.AddGameInfo(EPlayeByPlayType.Block, blocker.Id, shooter.Id);
+                gameInfo.EndHighLight(shooter, 0);
+                gameInfo.EndHighLight(blocker, point);
+                HonorSkillDisplayManager.Instance.StartEvent(EHonorSkillDisplayEvent.Block, blocker, new List<Player> { shooter });
                 new TacBallOnTheFloor(gameInfo, name).Loose(EBallOnTheFloorSourceType.Block, blocker.OwnerTeam);
                 return;
             }
@@ -77,6 +80,11 @@ namespace BattleLogic
             Player fouler = GetFouler(shooter, type);
             bool isFoul = fouler != null && (tacFoul.IsFoul(EFoulType.Shot, shooter, fouler) || gameInfo.CurEvent != null && gameInfo.CurEvent.Param3 == 1 && tacFoul.IsFoul(EFoulType.Shot, shooter, fouler));
             TELDEZA_Row_Data data = GetShotPercentage((int)type);
+            gameInfo.EndHighLight(shooter, success ? point : 0);
+            if (type == ShotType.Dunk || type == ShotType.Layup)
+            {
+                gameInfo.DoInjury(EInjuryTriggerType.Fall, shooter);
+            }
             int speed = data.getCol((int)shot_baseFields.BallSpeedMin).getValueInt();
             GameTask flight = new GameTask(name);
             flight.TaskType = TaskType.BallMoveTo;
@@ -88,6 +96,7 @@ namespace BattleLogic
             if (success)
             {
                 gameInfo.AddPoint(shooter, point, type);
+                HonorSkillDisplayManager.Instance.StartEvent(EHonorSkillDisplayEvent.Shot, shooter, GetHitRateDefPlayer(shooter, data));
                 gameInfo.AddPersoanlBoxScore(shooter, BoxScoreType.FGM, 1);
                 if (isThree)
                 {
@@ -98,6 +107,7 @@ namespace BattleLogic
                 if (passer != null && !passer.IsSamePlayer(shooter))
                 {
                     gameInfo.AddPersoanlBoxScore(passer, BoxScoreType.AST, 1);
+                    HonorSkillDisplayManager.Instance.StartEvent(EHonorSkillDisplayEvent.Assist, passer, null);
                     gameInfo.AddGameInfo(EPlayeByPlayType.ShotInByAst, shooter.Id, passer.Id, point);
                 }
                 else

@@ -3,7 +3,7 @@ using Common;
 namespace BattleLogic
 {
     /// <summary>
-    /// 换人：犯满离场或体力低于55%的球员换下，换上体力80%以上的替补（同位置优先）
+    /// 换人：犯满离场、受伤或体力低于55%的球员换下，换上体力80%以上的替补（同位置优先）
     /// </summary>
     public class TacSubstitute : TacBase
     {
@@ -37,14 +37,15 @@ namespace BattleLogic
             for (int i = 0; i < team.PlayerCount; ++i)
             {
                 Player player = team.Players[i];
-                if (player.Fouls < FoulOut && StaminaPer(player) >= 55)
+                bool must = player.Fouls >= FoulOut || player.GetInjury() != null;
+                if (!must && StaminaPer(player) >= 55)
                 {
                     continue;
                 }
                 Player best = null;
                 foreach (Player bench in team.BenchPlayers)
                 {
-                    if (bench.Fouls >= FoulOut || StaminaPer(bench) < 80 && player.Fouls < FoulOut)
+                    if (bench.Fouls >= FoulOut || bench.GetInjury() != null || StaminaPer(bench) < 80 && !must)
                     {
                         continue;
                     }

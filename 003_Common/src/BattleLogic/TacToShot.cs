@@ -60,6 +60,7 @@ namespace BattleLogic
                 player.ClearTask();
                 return;
             }
+            gameInfo.StartHighLight(type == ShotType.Layup ? EHighLightType.Layup : type == ShotType.Dunk ? EHighLightType.Dunk : EHighLightType.Shot, player, (int)type);
             if (type == ShotType.Layup || type == ShotType.Dunk)
             {
                 player.ClearTask();
@@ -76,6 +77,7 @@ namespace BattleLogic
             {
                 shot.Param2 = 1;
                 shot.Param5 = target;
+                gameInfo.StartHighLight(EHighLightType.Block, target, (int)type);
             }
             new TacStandby(gameInfo, name).DoForceStandby(player, Fix64.One / 2);
             gameInfo.AddGameEvent(shot);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Entity.DBEntity;
 
 namespace BattleLogic
 {
@@ -19,6 +20,29 @@ namespace BattleLogic
                 lstPerson.Add(person);
             }
             return person;
+        }
+
+        /// <summary>
+        /// 写入比赛记录（覆盖原有内容）：每人一行与全队合计，各取前22项
+        /// </summary>
+        public void SaveToDBMatch(MatchRecordTeam record)
+        {
+            record.LstPerson.Clear();
+            foreach (BoxScorePerson person in lstPerson)
+            {
+                record.LstPerson.Add(ToRecord(person));
+            }
+            record.TeamBox = ToRecord(TeamBox);
+        }
+
+        private static MatchRecordPerson ToRecord(BoxScorePerson person)
+        {
+            MatchRecordPerson record = new MatchRecordPerson { RoleID = person.RoleID };
+            for (int i = 0; i < record.SzScore.Length; ++i)
+            {
+                record.SzScore[i] = person.lstScore[i];
+            }
+            return record;
         }
     }
 }

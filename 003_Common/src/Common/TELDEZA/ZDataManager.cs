@@ -24,7 +24,7 @@ namespace Common.TELDEZA
             "defencetype", "honorslot", "honorskill", "offball", "court_zone", "shot_base", "shot_index",
             "percentage_freethrow", "percentage_dunk", "percentage_jumpshot2", "percentage_jumpshot3",
             "percentage_insideshot", "percentage_layup", "block_distance", "reb3", "speed_normal", "speed_accelerate",
-            "positional_attacks", "positional_attacks_role", "league_list", "injury_trigger",
+            "positional_attacks", "positional_attacks_role", "league_list", "injury_trigger", "injury", "honorskill_events",
         };
 
         private readonly Dictionary<string, TELDEZATable> m_tables = new Dictionary<string, TELDEZATable>();
