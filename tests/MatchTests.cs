@@ -13,7 +13,7 @@ using Xunit;
 public class MatchTests
 {
     /// <summary>Loads the tables and rule managers as start-up does, once (a second PlayerSkillManager.Init fails).</summary>
-    private static void LoadRules()
+    internal static void LoadRules()
     {
         if (HonorSkillDisplayManager.Instance.GetIsInit())
         {
@@ -37,7 +37,7 @@ public class MatchTests
         return GameInfoInitHelper.InitGameInfoByRandomSeedRosters(seed, home, away);
     }
 
-    private static TeamBasicInfo DBTeam(long firstId, int attr)
+    internal static TeamBasicInfo DBTeam(long firstId, int attr)
     {
         TeamBasicInfo team = new TeamBasicInfo();
         for (int i = 0; i < 8; i++)

@@ -103,7 +103,7 @@ namespace BattleLogic
         }
 
         /// <summary>
-        /// 从数据库球员初始化，属性不超过联赛上限maxAttribute（整数值）
+        /// 从数据库球员初始化，能力属性（Overall之前）不超过联赛上限maxAttribute（整数值），其余（如荣誉技能槽）照搬
         /// </summary>
         public void InitFromDB(int maxAttribute, DBPlayer player)
         {
@@ -112,7 +112,7 @@ namespace BattleLogic
             Number = player.number;
             for (int i = 1; i < Attributes.Length; ++i)
             {
-                Attributes[i] = Math.Min(player.sz_attribute[i], maxAttribute * 100);
+                Attributes[i] = i < (int)PlayerAttribute.Overall ? Math.Min(player.sz_attribute[i], maxAttribute * 100) : player.sz_attribute[i];
             }
         }
 

@@ -68,6 +68,11 @@ namespace BattleLogic
             gameInfo.ClearBallOwner();
             gameInfo.SetBallOwnTeam(team);
             gameInfo.Pause();
+            if (gameInfo.TimeOutManager.IsTimeOut)
+            {
+                //换球权时叫了暂停，由暂停后发球
+                return;
+            }
             GameEvent evt = new GameEvent(GameEventType.OutOfBoundToThrowIn);
             evt.Param1 = 1;
             evt.Pos = pos;

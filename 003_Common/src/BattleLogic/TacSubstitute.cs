@@ -49,7 +49,7 @@ namespace BattleLogic
                     {
                         continue;
                     }
-                    if (best == null || (bench.Role == player.Role) != (best.Role == player.Role) ? bench.Role == player.Role : bench.CurStamina > best.CurStamina)
+                    if (best == null || ((bench.Role == player.Role) != (best.Role == player.Role) ? bench.Role == player.Role : bench.CurStamina > best.CurStamina))
                     {
                         best = bench;
                     }
