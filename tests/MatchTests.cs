@@ -13,7 +13,7 @@ using Xunit;
 public class MatchTests
 {
     /// <summary>Loads the tables and rule managers as start-up does, once (a second PlayerSkillManager.Init fails).</summary>
-    private static void LoadRules()
+    internal static void LoadRules()
     {
         if (HonorSkillDisplayManager.Instance.GetIsInit())
         {
@@ -28,7 +28,7 @@ public class MatchTests
     private static GameInfo RosterGame(int seed)
     {
         LoadRules();
-        RosterEx home = new RosterEx(), away = new RosterEx();
+        RosterEx home = new RosterEx { CurMorale = 50 }, away = new RosterEx { CurMorale = 50 };
         for (int i = 0; i < 5; i++)
         {
             home.Starters[i] = 1 + i;
@@ -37,7 +37,7 @@ public class MatchTests
         return GameInfoInitHelper.InitGameInfoByRandomSeedRosters(seed, home, away);
     }
 
-    private static TeamBasicInfo DBTeam(long firstId, int attr)
+    internal static TeamBasicInfo DBTeam(long firstId, int attr)
     {
         TeamBasicInfo team = new TeamBasicInfo();
         for (int i = 0; i < 8; i++)

@@ -7,7 +7,8 @@ using Entity.DBEntity;
 namespace BattleLogic
 {
     /// <summary>
-    /// 场上球员。属性按Entity.PlayerAttribute下标存放（×100），GetAttribute取整数值（1-100）
+    /// 场上球员。属性按Entity.PlayerAttribute下标存放（×100），GetAttribute取整数值（1-100），
+    /// 能力属性（Overall之前）按球队士气与化学反应（MoraleManager.GetTeamRate）增减
     /// </summary>
     public class Player : CourtObject
     {
@@ -82,7 +83,11 @@ namespace BattleLogic
 
         public int GetAttrByIndex(int index)
         {
-            return index > 0 && index < Attributes.Length ? Math.Max(1, Attributes[index] / 100) : 1;
+            if (index <= 0 || index >= Attributes.Length)
+            {
+                return 1;
+            }
+            return Math.Max(1, index < (int)PlayerAttribute.Overall ? Attributes[index] * Common.Manager.SingletonBase<MoraleManager>.Instance.GetTeamRate(OwnerTeam) / 1000000 : Attributes[index] / 100);
         }
 
         public Fix64 GetAttrByIndexInFix64(int index)
@@ -102,7 +107,7 @@ namespace BattleLogic
         }
 
         /// <summary>
-        /// 从数据库球员初始化，属性不超过联赛上限maxAttribute（整数值）
+        /// 从数据库球员初始化，能力属性（Overall之前）不超过联赛上限maxAttribute（整数值），其余（如荣誉技能槽）照搬
         /// </summary>
         public void InitFromDB(int maxAttribute, DBPlayer player)
         {
@@ -111,7 +116,7 @@ namespace BattleLogic
             Number = player.number;
             for (int i = 1; i < Attributes.Length; ++i)
             {
-                Attributes[i] = Math.Min(player.sz_attribute[i], maxAttribute * 100);
+                Attributes[i] = i < (int)PlayerAttribute.Overall ? Math.Min(player.sz_attribute[i], maxAttribute * 100) : player.sz_attribute[i];
             }
         }
 
