@@ -10,9 +10,11 @@ using Xunit;
 public sealed class GameLoop : IDisposable
 {
     public readonly List<string> Log = new List<string>();
+    private readonly bool m_reachable;
 
     public GameLoop(bool reachable = true)
     {
+        m_reachable = reachable;
         Engine.Reset();
         Application.internetReachability = reachable ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
         Application.logMessageReceived += OnLog;
@@ -42,6 +44,9 @@ public sealed class GameLoop : IDisposable
 
     public void Dispose()
     {
+        // The table loader's state is static: a start-up under way finishes first, so that the next
+        // test does not find the tables half-loaded.
+        if (m_reachable) { RunUntil(() => AppFacade.Lua.State != null); }
         Application.logMessageReceived -= OnLog;
         Engine.Reset();
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;

@@ -8,8 +8,7 @@ public class LuaTests
 {
     static LuaState Start(GameLoop game)
     {
-        game.Run(3);
-        Assert.NotNull(AppFacade.Lua.State);
+        game.RunUntil(() => AppFacade.Lua.State != null);
         return AppFacade.Lua.State;
     }
 
