@@ -12,12 +12,15 @@ using Xunit;
 public class BattleFoundationTests
 {
     [Fact]
-    public void Fix64ComparesWithIntsAndConvertsFromDouble()
+    public void Fix64ComparesConvertsKeepsFractionsAndTruncatesTowardZero()
     {
         Fix64 half = (Fix64)0.5;
         Assert.True(half * 4 == 2 && 3 * half > 1 && half <= Fix64.One / 2 && Fix64.NegOne < 0);
         Assert.Equal(0.25, (double)(half / 2));
         Assert.Equal(7, (int)(-(Fix64)3 + 10));
+        Assert.Equal(40, (int)(Fix64.Cos(Fix64.ASin(new Fix64(3) / 5)) * 50));
+        Assert.Equal(-7, (int)((Fix64)(-15) / 2));
+        Assert.True((Fix64)500000 / 1000000 * 80 * Fix64.Hundred == 4000);
     }
 
     /// <summary>Loads the tables as start-up does, then the parameters.</summary>

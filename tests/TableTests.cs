@@ -40,15 +40,6 @@ public class TableTests
     }
 
     [Fact]
-    public void Fix64KeepsFractionsAndTruncatesTowardZero()
-    {
-        Fix64 sin = new Fix64(3) / 5;
-        Assert.Equal(40, (int)(Fix64.Cos(Fix64.ASin(sin)) * 50));
-        Assert.Equal(-7, (int)((Fix64)(-15) / 2));
-        Assert.True((Fix64)500000 / 1000000 * 80 * Fix64.Hundred == 4000);
-    }
-
-    [Fact]
     public void BannedWordFilterFindsWordsInsideText()
     {
         Load();
