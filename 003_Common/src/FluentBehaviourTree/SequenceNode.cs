@@ -1,53 +1,14 @@
-using System.Collections.Generic;
 using BattleLogic;
 
 namespace FluentBehaviourTree
 {
     /// <summary>
-    /// 顺序节点：依次执行子节点，遇到第一个不是Success的子节点即返回它的状态，全部成功返回Success。
-    /// 子节点在第一次Tick时由CreateChildNode创建，此时子类构造函数已执行完毕。
+    /// 顺序节点：遇到第一个不是Success的子节点即返回它的状态，全部成功返回Success。
     /// </summary>
-    public class SequenceNode : IParentBehaviourTreeNode
+    public class SequenceNode : CompositeNode
     {
-        protected string name;
-        protected GameInfo gameInfo;
-        private List<IBehaviourTreeNode> children = new List<IBehaviourTreeNode>();
-        private bool isChildCreated;
-
-        public SequenceNode(string name, GameInfo gameInfo)
+        public SequenceNode(string name, GameInfo gameInfo) : base(name, gameInfo, BehaviourTreeStatus.Success)
         {
-            this.name = name;
-            this.gameInfo = gameInfo;
-        }
-
-        /// <summary>
-        /// 创建子节点（用AddChild按顺序加入）
-        /// </summary>
-        protected virtual void CreateChildNode()
-        {
-        }
-
-        public void AddChild(IBehaviourTreeNode child)
-        {
-            children.Add(child);
-        }
-
-        public BehaviourTreeStatus Tick(TimeData time)
-        {
-            if (!isChildCreated)
-            {
-                isChildCreated = true;
-                CreateChildNode();
-            }
-            for (int i = 0; i < children.Count; ++i)
-            {
-                BehaviourTreeStatus status = children[i].Tick(time);
-                if (status != BehaviourTreeStatus.Success)
-                {
-                    return status;
-                }
-            }
-            return BehaviourTreeStatus.Success;
         }
     }
 }
