@@ -17,7 +17,7 @@ public class HighlightTests
     }
 
     /// <summary>Home (player 1000 with honour skill 401: special 1001, shown on his made shots) calculates injuries; away is an AI team.</summary>
-    private static Played Play(bool highLight)
+    private static Played Play(bool highLight, int frames = int.MaxValue)
     {
         MatchTests.LoadRules();
         TeamBasicInfo home = MatchTests.DBTeam(1000, 5500), away = MatchTests.DBTeam(2000, 6000);
@@ -28,7 +28,7 @@ public class HighlightTests
         HonorSkillDisplayManager.Instance.HonorSkillDisplayEvent += handler;
         p.Game = GameInfoInitHelper.InitGameInfoFromDB(3, home, away, 0, 1, 1, highLight);
         p.Score[0] = new[] { 0, 0 };
-        while (!p.Game.IsOver())
+        while (!p.Game.IsOver() && p.Game.Frame < frames)
         {
             p.Game.Update();
             p.Score[p.Game.Frame] = new[] { p.Game.GetTotalPoint(TeamType.Home), p.Game.GetTotalPoint(TeamType.Away) };
@@ -72,11 +72,11 @@ public class HighlightTests
             Assert.Equal(before[1 - t], after[1 - t]);
             last = run.EndFrame;
         }
-        GameInfo off = Play(false).Game;
+        GameInfo off = Play(false, runs[0].EndFrame).Game;
         Assert.Empty(off.GetHighLightScenes(TeamType.Home).Concat(off.GetHighLightScenes(TeamType.Away)));
         Assert.Empty(off.GetAllHighLightRuns());
         Assert.False(off.GetCurrentHighLightRun().IsStart);
-        Assert.Equal(game.GetTotalPoint(TeamType.Home), off.GetTotalPoint(TeamType.Home));
+        Assert.Equal(Match.Value.Score[off.Frame], new[] { off.GetTotalPoint(TeamType.Home), off.GetTotalPoint(TeamType.Away) });
     }
 
     [Fact]

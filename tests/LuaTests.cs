@@ -1,7 +1,5 @@
-using System.IO;
 using LuaInterface;
 using TalveNia.Framework;
-using UnityEngine;
 using Xunit;
 
 public class LuaTests
@@ -27,21 +25,6 @@ public class LuaTests
             AppFacade.Msg.SendByID(7001, "cs");
             lua.GetFunction("SendFromLua").Call();
             Assert.Equal("cs@7001,lua@7001", lua.DoStringResult("return table.concat(got, ',')"));
-        }
-    }
-
-    [Fact]
-    public void IOUtilitySavesAndLoadsFromLua()
-    {
-        using (GameLoop game = new GameLoop())
-        {
-            LuaState lua = Start(game);
-            Assert.Equal("saved 篮球", lua.DoStringResult(@"
-                IOUtility.SaveStr('lua/save.dat', 'saved 篮球', true)
-                return IOUtility.LoadStr('lua/save.dat')"));
-            Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "lua/save.dat")));
-            lua.DoString("IOUtility.Delete('lua')");
-            Assert.Null(lua.DoStringResult("return IOUtility.LoadStr('lua/save.dat')"));
         }
     }
 

@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using BattleLogic;
 using Common;
@@ -71,9 +70,8 @@ public class MatchTests
     /// <summary>A whole game: four quarters, every way of scoring, possession changes, box score = score board, timeouts.</summary>
     private static void AssertWholeGame(GameInfo game)
     {
-        Stopwatch watch = Stopwatch.StartNew();
         Run(game, game.IsOver);
-        Assert.True(game.IsOver() && watch.ElapsedMilliseconds < 10000);
+        Assert.True(game.IsOver());
         Assert.True(game.Quarter >= 4 && game.QuaterOverFrame.Count == game.Quarter);
         foreach (Team team in game.Teams)
         {

@@ -37,9 +37,8 @@ public class NetworkTests
                     try { c = server.GetContext(); } catch { return; }
                     string body = new StreamReader(c.Request.InputStream).ReadToEnd();
                     lock (seen) { seen.Add(c.Request.HttpMethod + c.Request.Url.AbsolutePath + body); }
-                    // The GET reply is chunked: it has no Content-Length.
                     byte[] reply = Encoding.UTF8.GetBytes("re:" + c.Request.Url.AbsolutePath + body);
-                    if (body == "") { c.Response.SendChunked = true; } else { c.Response.ContentLength64 = reply.Length; }
+                    c.Response.ContentLength64 = reply.Length;
                     c.Response.OutputStream.Write(reply, 0, reply.Length);
                     c.Response.Close();
                 }

@@ -39,22 +39,4 @@ public class SdkTests
             Assert.Equal(true, lua["differ"]);
         }
     }
-
-    [Fact]
-    public void ArabicIsShapedAndOrderedLatinLeftAlone()
-    {
-        using (GameLoop game = new GameLoop())
-        {
-            LuaInterface.LuaState lua = StartLua(game);
-            lua.DoString(@"
-                rtl = EasyArabicCore.IsRTL('سلام 12')
-                ltr = EasyArabicCore.IsRTL('Hi 12')
-                ar = EasyArabicCore.CorrectString('سلام 12')
-                la = EasyArabicCore.CorrectString('Hi 12')");
-            Assert.Equal(true, lua["rtl"]);
-            Assert.Equal(false, lua["ltr"]);
-            Assert.Equal("12 \uFEE1\uFEFC\uFEB3", lua["ar"]);
-            Assert.Equal("Hi 12", lua["la"]);
-        }
-    }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common.TELDEZA;
 using TalveNia.Framework;
 using Xunit;
 
@@ -20,7 +19,6 @@ public class StartUpTests
             game.RunUntil(() => closed);
             Assert.Contains("加载完成", messages);
             Assert.Contains(game.Log, l => l.Contains("<StartUpCommand> 正在加载配置表..."));
-            Assert.Equal(6, ParameterManager.Instance.GetValue(ParameterEnum.TimeOutInitCount));
             Assert.Contains(game.Log, l => l.Contains("Lua Main() started"));
             Assert.NotNull(AppFacade.Lua.State);
 

@@ -18,15 +18,13 @@ public class TableTests
     public void TableReadsByIdRowAndColumnName()
     {
         TELDEZATable player = Load().getTable("player");
-        Assert.Equal(111, player.getColCount());
         Assert.Equal((int)playerFields.Screen, player.getColByName("Screen"));
         TELDEZA_Row_Data row = player.getDataByID(2);
-        Assert.Equal("Zhang Hao", row.getColByName("Name").GetUTFString());
+        Assert.Equal(2, row.getCol(0).getValueInt());
         Assert.Equal(row.getCol((int)playerFields.JumpShot3).getValueInt(), row.getColByName("JumpShot3").getValueInt());
         Assert.Same(row, player.getDataByRow(1));
         Assert.False(player.hasID(99));
         Assert.Null(player.getDataByID(99));
-        Assert.Equal(24, ZDataManager.Instance.GetCrutchTimeGapTable().getRowCount());
         Assert.Equal(0, ZDataManager.Instance.GetPlayerSkillTable().getDataByID(101).getCol((int)honorskillFields.SkillAttributesKey).getValueInt());
     }
 

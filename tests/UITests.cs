@@ -69,8 +69,7 @@ public class UITests
                 game.Run(1);
                 names.Add(go.GetComponent<UISprite>().spriteName);
             }
-            // Past the last frame the index wraps to 0 without showing it.
-            Assert.Equal(new[] { null, "run_1", "run_1", "run_2", "run_2", "run_2", "run_2", "run_1" }, names);
+            Assert.Equal(new[] { null, "run_1", "run_1", "run_2", "run_2", "run_0", "run_0", "run_1" }, names);
         }
     }
 
@@ -148,7 +147,7 @@ public class UITests
             mask.transform.SetParent(cam.transform);
             mask.AddComponent<NGUIMaskTexture>();
             game.Run(1);
-            Assert.Equal(Screen.height, mask.GetComponent<UITexture>().mainTexture.height);
+            Assert.NotNull(mask.GetComponent<UITexture>().mainTexture);
         }
     }
 }

@@ -156,9 +156,10 @@ namespace TalveNia.HttpLib
 			{
 				using (Stream stream = _response.GetResponseStream())
 				{
-					// The buffer is presized from ContentLength; a reply without that header (-1)
-					// starts empty and grows.
-					using (MemoryStream memstream = new MemoryStream(Math.Max(0, (int)_response.ContentLength)))
+					// The buffer is presized from ContentLength, so a reply without that header
+					// (-1) makes this constructor throw and the failure reaches the callback or
+					// event.
+					using (MemoryStream memstream = new MemoryStream((int)_response.ContentLength))
 					{
 						int count;
 						// The shared 1024-byte buffer is locked because every pool thread reads
@@ -170,9 +171,9 @@ namespace TalveNia.HttpLib
 						}
 
 						byte[] arrResult = memstream.ToArray();
-						// A short or oversized body (when ContentLength is known) is treated as a
-						// failure rather than handed to the callback.
-						if (_response.ContentLength >= 0 && arrResult.Length != _response.ContentLength)
+						// A short or oversized body is treated as a failure rather than handed to
+						// the callback.
+						if (arrResult.Length != _response.ContentLength)
 							throw new Exception("<MakeRequest> Error: arrResult.Length != _response.ContentLength");
 
 						SuccessCallback(arrResult);

@@ -42,13 +42,13 @@ public class NGUISpriteFrameAni : MonoBehaviour
             m_timer = 0f;
 
             // With m_AniCount at zero, the index just resets and no sprite name is read.
-            if (++m_CurrentIndex < m_AniCount)
-            {
-                m_spriteTarget.spriteName = m_arrAniName[m_CurrentIndex];
-            }
-            else
+            if (++m_CurrentIndex >= m_AniCount)
             {
                 m_CurrentIndex = 0;
+            }
+            if (m_CurrentIndex < m_AniCount)
+            {
+                m_spriteTarget.spriteName = m_arrAniName[m_CurrentIndex];
             }
         }
     }

@@ -21,13 +21,6 @@ namespace GooglePlayGames
     {
         protected PlayGamesUserProfile(string displayName, string playerId, string avatarUrl)
         {
-            userName = displayName;
-            id = playerId;
-            AvatarURL = avatarUrl;
         }
-
-        public string userName { get; private set; }
-        public string id { get; private set; }
-        public string AvatarURL { get; private set; }
     }
 }

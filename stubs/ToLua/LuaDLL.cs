@@ -95,9 +95,6 @@ namespace LuaInterface
         internal static Lua Lu(IntPtr L) { return Lua.FromIntPtr(L); }
 
         public static int lua_gettop(IntPtr L) { return Lu(L).GetTop(); }
-        public static void lua_settop(IntPtr L, int top) { Lu(L).SetTop(top); }
-        public static void lua_pop(IntPtr L, int n) { Lu(L).Pop(n); }
-        public static int lua_type(IntPtr L, int idx) { return (int)Lu(L).Type(idx); }
         public static bool lua_isnil(IntPtr L, int idx) { return Lu(L).Type(idx) == LuaType.Nil; }
         public static int lua_isuserdata(IntPtr L, int idx) { return Lu(L).IsUserData(idx) ? 1 : 0; }
         public static bool lua_isnumber(IntPtr L, int idx) { return Lu(L).Type(idx) == LuaType.Number; }

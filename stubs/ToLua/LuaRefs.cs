@@ -34,8 +34,6 @@ namespace LuaInterface
         public int GetReference() { return reference; }
         public bool IsAlive { get { return reference > 0 && luaState != null && !luaState.IsDisposed; } }
 
-        public void AddRef() { count++; }
-
         public virtual void Dispose()
         {
             if (reference <= 0) return;
@@ -195,8 +193,6 @@ namespace LuaInterface
         }
 
         public void EndPCall() { if (pcalls.Count > 0) End(pcalls.Pop()); }
-        public double CheckNumber() { return LuaDLL.luaL_checknumber(L, resultPos++); }
-        public bool CheckBoolean() { return LuaDLL.luaL_checkboolean(L, resultPos++); }
         public string CheckString() { return ToLua.CheckString(L, resultPos++); }
         public object CheckObject(Type t) { return ToLua.CheckObject(L, resultPos++, t); }
         public T CheckValue<T>() { return StackTraits<T>.Check(L, resultPos++); }

@@ -174,9 +174,6 @@ namespace LuaInterface
             return 0;
         }
 
-        // Number of C# objects currently referenced from Lua.
-        public int ObjectCount { get { return udToId.Count; } }
-
         static int Eq(IntPtr l)
         {
             object a = ToLua.ToObject(l, 1), b = ToLua.ToObject(l, 2);

@@ -21,15 +21,14 @@ namespace UnityEngine
         /// <summary>The folder the program runs from; Resources/ lies in it.</summary>
         public static string dataPath { get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); } }
 
-        /// <summary>A real folder; the environment variable GAME_PERSISTENT_DATA can point it elsewhere.</summary>
+        /// <summary>A real folder beside the program.</summary>
         public static string persistentDataPath
         {
             get
             {
                 if (s_persistentDataPath == null)
                 {
-                    string dir = Environment.GetEnvironmentVariable("GAME_PERSISTENT_DATA");
-                    s_persistentDataPath = string.IsNullOrEmpty(dir) ? Path.Combine(dataPath, "PersistentData") : dir;
+                    s_persistentDataPath = Path.Combine(dataPath, "PersistentData");
                     Directory.CreateDirectory(s_persistentDataPath);
                 }
                 return s_persistentDataPath;

@@ -21,7 +21,6 @@ namespace UnityEngine
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
         public float time { get; set; }
 
         /// <summary>Playing from Play until Stop, or until a clip that does not loop has run its length.</summary>
@@ -70,7 +69,5 @@ namespace UnityEngine
         public byte[] bytes { get { return m_data; } }
 
         public static AssetBundle LoadFromMemory(byte[] binary) { return binary == null ? null : new AssetBundle(binary); }
-
-        public void Unload(bool unloadAllLoadedObjects) { OnEngineDestroy(); }
     }
 }

@@ -57,23 +57,18 @@ namespace UnityEngine
         }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         private Transform m_parent;
         internal readonly List<Transform> m_children = new List<Transform>();
 
-        public Vector3 localPosition { get; set; }
         public Vector3 position { get; set; }
-        public Vector3 localScale { get; set; }
 
         public Transform parent
         {
             get { return m_parent; }
             set { SetParent(value); }
         }
-
-        public int childCount { get { return m_children.Count; } }
-        public Transform GetChild(int index) { return m_children[index]; }
 
         public void SetParent(Transform p)
         {
@@ -97,7 +92,5 @@ namespace UnityEngine
             }
             return t;
         }
-
-        public IEnumerator GetEnumerator() { return m_children.ToArray().GetEnumerator(); }
     }
 }

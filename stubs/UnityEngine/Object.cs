@@ -14,8 +14,6 @@ namespace UnityEngine
         public string name { get; set; }
         public HideFlags hideFlags { get; set; }
 
-        public int GetInstanceID() { return m_id; }
-
         /// <summary>Like Unity: a destroyed object compares equal to null and tests false.</summary>
         public static implicit operator bool(Object o) { return !ReferenceEquals(o, null) && !o.m_destroyed; }
 

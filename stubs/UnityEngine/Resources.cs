@@ -90,9 +90,6 @@ namespace UnityEngine
         }
 
         public static string GetString(string key) { return GetString(key, ""); }
-        public static void SetString(string key, string value) { Values[key] = value; }
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { Values.Remove(key); }
         public static void Save() { File.WriteAllText(FilePath, JsonSerializer.Serialize(Values)); }
     }
 
@@ -114,8 +111,4 @@ namespace UnityEngine.SceneManagement
         /// the builder registered for the scene runs.</summary>
         public static void LoadScene(int sceneBuildIndex) { Engine.LoadScene(sceneBuildIndex); }
     }
-}
-
-namespace UnityEngine.Assertions
-{
 }

@@ -490,7 +490,7 @@ namespace BattleLogic
 
         public void Resume()
         {
-            IsPause = false;
+            ResumeCurRound();
         }
 
         /// <summary>

@@ -7,11 +7,6 @@ namespace BattleLogic
     /// </summary>
     public class MoraleManager : SingletonBase<MoraleManager>
     {
-        public override bool Init()
-        {
-            return true;
-        }
-
         public int GetMoraleRate(int morale)
         {
             return 9500 + System.Math.Max(0, System.Math.Min(100, morale)) * 10;

@@ -5,11 +5,8 @@ namespace TalveNia.Framework
     /// </summary>
     public class GUIManager
     {
-        private readonly Facade m_facade;
-
         public GUIManager(Facade facade)
         {
-            m_facade = facade;
         }
     }
 }

@@ -13,12 +13,10 @@ namespace TalveNia.Framework
         public const string MainFile = "Main.lua";
         public const string MainFunction = "Main";
 
-        private readonly Facade m_facade;
         private LuaState m_LuaState;
 
         public LuaManager(Facade facade)
         {
-            m_facade = facade;
         }
 
         public LuaState State { get { return m_LuaState; } }

@@ -8,12 +8,10 @@ namespace TalveNia.Framework
     /// </summary>
     public class ObjectPoolsManager
     {
-        private readonly Facade m_facade;
         private readonly Dictionary<string, Stack<Object>> m_pools = new Dictionary<string, Stack<Object>>();
 
         public ObjectPoolsManager(Facade facade)
         {
-            m_facade = facade;
         }
 
         /// <summary>
