@@ -31,6 +31,23 @@ public class LuaTests
     }
 
     [Fact]
+    public void LuaLoadsAnAssetAndRestartsTheAppThroughAppFacade()
+    {
+        using (GameLoop game = new GameLoop())
+        {
+            LuaState lua = Start(game);
+            AppFacade first = AppFacade.Instance;
+            lua.DoString("AppFacade.Assets:LoadAsset('GameSettings', function(asset) loaded = tostring(asset) end)");
+            Assert.Null(lua["loaded"]);
+            game.Run(2);
+            Assert.Equal("GameSettings (UnityEngine.TextAsset)", lua["loaded"]);
+            lua.DoString("AppFacade.Instance:Restart()");
+            game.RunUntil(() => AppFacade.Instance != first && AppFacade.Lua.State != null);
+            Assert.Equal(2, game.Log.FindAll(l => l.Contains("Lua Main() started")).Count);
+        }
+    }
+
+    [Fact]
     public void IOUtilitySavesAndLoadsFromLua()
     {
         using (GameLoop game = new GameLoop())

@@ -15,6 +15,7 @@ public static class LuaBinder
         StackTraits<FluentBehaviourTree.TimeData>.Check = (l, pos) => new FluentBehaviourTree.TimeData((float)LuaDLL.luaL_checknumber(l, pos));
 
         L.BeginModule(null);
+        AppFacadeWrap.Register(L);
         IOUtilityWrap.Register(L);
         ScheduleCreaterWrap.Register(L);
         OverallEnvironmentWrap.Register(L);
