@@ -44,12 +44,14 @@ public static class LuaBinder
         BattleLogic_PlayByPlayContentWrap.Register(L);
         PlayByPlayParserWrap.Register(L);
         BattleLogic_HonorSkillDisplayWrap.Register(L);
+        Common_Manager_SingletonBase_BattleLogic_HonorSkillDisplayManagerWrap.Register(L);
         BattleLogic_HonorSkillDisplayManagerWrap.Register(L);
         BattleLogic_Manager_HighLightRunWrap.Register(L);
         BattleLogic_Manager_HighLightSceneWrap.Register(L);
         BattleLogic_Manager_TeamTimeOutWrap.Register(L);
         BattleLogic_GameInfoInitHelperWrap.Register(L);
         Entity_BattleLogic_RosterWrap.Register(L);
+        Entity_BattleLogic_RosterExWrap.Register(L);
         Entity_DBEntity_DBPlayerWrap.Register(L);
         Entity_DBEntity_TeamBasicInfoWrap.Register(L);
         Entity_PlayerAttributeWrap.Register(L);
