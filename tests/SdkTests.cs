@@ -47,6 +47,7 @@ public class SdkTests
         {
             LuaInterface.LuaState lua = StartLua(game);
             lua.DoString(@"
+                local EasyArabicCore = EasyAlphabetArabic.EasyArabicCore
                 rtl = EasyArabicCore.IsRTL('سلام 12')
                 ltr = EasyArabicCore.IsRTL('Hi 12')
                 ar = EasyArabicCore.CorrectString('سلام 12')

@@ -29,7 +29,9 @@ public static class LuaBinder
         CSUnity_SDKService_ParamsWrap.Register(L);
         HelpshiftUtilityWrap.Register(L);
         ServerSignWrap.Register(L);
+        L.BeginModule("EasyAlphabetArabic");
         EasyAlphabetArabic_EasyArabicCoreWrap.Register(L);
+        L.EndModule();
         WechatRespModel_SendAuthRespWrap.Register(L);
         BattleLogic_GameInfoWrap.Register(L);
         BattleLogic_TeamWrap.Register(L);
