@@ -15,6 +15,7 @@ public static class LuaBinder
         StackTraits<FluentBehaviourTree.TimeData>.Check = (l, pos) => new FluentBehaviourTree.TimeData((float)LuaDLL.luaL_checknumber(l, pos));
 
         L.BeginModule(null);
+        AppFacadeWrap.Register(L);
         IOUtilityWrap.Register(L);
         ScheduleCreaterWrap.Register(L);
         OverallEnvironmentWrap.Register(L);
@@ -28,7 +29,9 @@ public static class LuaBinder
         CSUnity_SDKService_ParamsWrap.Register(L);
         HelpshiftUtilityWrap.Register(L);
         ServerSignWrap.Register(L);
+        L.BeginModule("EasyAlphabetArabic");
         EasyAlphabetArabic_EasyArabicCoreWrap.Register(L);
+        L.EndModule();
         WechatRespModel_SendAuthRespWrap.Register(L);
         BattleLogic_GameInfoWrap.Register(L);
         BattleLogic_TeamWrap.Register(L);
@@ -43,12 +46,14 @@ public static class LuaBinder
         BattleLogic_PlayByPlayContentWrap.Register(L);
         PlayByPlayParserWrap.Register(L);
         BattleLogic_HonorSkillDisplayWrap.Register(L);
+        Common_Manager_SingletonBase_BattleLogic_HonorSkillDisplayManagerWrap.Register(L);
         BattleLogic_HonorSkillDisplayManagerWrap.Register(L);
         BattleLogic_Manager_HighLightRunWrap.Register(L);
         BattleLogic_Manager_HighLightSceneWrap.Register(L);
         BattleLogic_Manager_TeamTimeOutWrap.Register(L);
         BattleLogic_GameInfoInitHelperWrap.Register(L);
         Entity_BattleLogic_RosterWrap.Register(L);
+        Entity_BattleLogic_RosterExWrap.Register(L);
         Entity_DBEntity_DBPlayerWrap.Register(L);
         Entity_DBEntity_TeamBasicInfoWrap.Register(L);
         Entity_PlayerAttributeWrap.Register(L);
