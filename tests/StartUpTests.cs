@@ -24,19 +24,19 @@ public class StartUpTests
             Assert.Contains(game.Log, l => l.Contains("Lua Main() started"));
             Assert.NotNull(AppFacade.Lua.State);
 
-            // Installed tickers run: the schedule queue runs an action on the next frame.
+            // The host's pause and resume reach AppFacade once per change.
             bool ran = false;
             AppFacade.Sche.ScheduleNextFrame(() => ran = true);
-            game.Run(1);
-            Assert.True(ran);
-
-            // The host's pause and resume reach AppFacade once per change.
             List<int> sent = new List<int>();
             AppFacade.Msg.RegisterByIDArray(new[] { (int)MessageConstId.APP_PAUSE, (int)MessageConstId.APP_RESUME }, m => sent.Add(m.ID));
             UnityEngine.Engine.SendApplicationPause(true);
             UnityEngine.Engine.SendApplicationPause(true);
             UnityEngine.Engine.SendApplicationPause(false);
             Assert.Equal(new[] { (int)MessageConstId.APP_PAUSE, (int)MessageConstId.APP_RESUME }, sent);
+
+            // Installed tickers run, and a pause keeps their work: the action queued before it runs on the next frame.
+            game.Run(1);
+            Assert.True(ran);
         }
     }
 

@@ -65,7 +65,12 @@ namespace TalveNia.Framework
             m_schedules.RemoveAll(s => s.IsOver);
         }
 
-        public void Clear()
+        /// <summary>
+        /// Called on pause: queued actions and schedules are pending work that cannot be rebuilt, so they stay.
+        /// </summary>
+        public void Clear() { }
+
+        public void Destroy()
         {
             lock (m_lock)
             {
@@ -73,7 +78,5 @@ namespace TalveNia.Framework
             }
             m_schedules.Clear();
         }
-
-        public void Destroy() { Clear(); }
     }
 }
