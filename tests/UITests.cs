@@ -22,6 +22,8 @@ public class UITests
             UILoading loading = GameObject.Find("UIRoot").GetComponent<UILoading>();
             AppFacade.Msg.SendByID((int)MessageConstId.LANUCH_PROGRESS, 0.456f);
             Assert.Equal("46%", loading.go_precent.GetComponent<UILabel>().text);
+            AppFacade.Msg.SendByID((int)MessageConstId.LANUCH_VERSION, 63);
+            Assert.Equal("ver:62.1\nrem:63.1", loading.go_ver.GetComponent<UILabel>().text);
             bool login = false;
             AppFacade.Msg.RegisterByID((int)MessageConstId.THIRD_LOGIN, m => login = true);
             AppFacade.Msg.SendByID((int)MessageConstId.IS_SHOW_THIRD_LOGIN, "true");

@@ -105,6 +105,7 @@ public class AppFacade : TalveNia.Framework.Facade
         MessageSystem.Instance.DefineMessage((int)MessageConstId.LANUCH_MESSAGE, "LANUCH_MESSAGE");
         MessageSystem.Instance.DefineMessage((int)MessageConstId.LANUCH_OPEN, "LANUCH_OPEN");
         MessageSystem.Instance.DefineMessage((int)MessageConstId.LANUCH_CLOSE, "LANUCH_CLOSE");
+        MessageSystem.Instance.DefineMessage((int)MessageConstId.LANUCH_VERSION, "LANUCH_VERSION");
         MessageSystem.Instance.DefineMessage((int)MessageConstId.THIRD_LOGIN, "THIRD_LOGIN");
         MessageSystem.Instance.DefineMessage((int)MessageConstId.IS_SHOW_THIRD_LOGIN, "IS_SHOW_THIRD_LOGIN");
 

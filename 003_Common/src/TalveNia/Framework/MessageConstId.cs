@@ -18,5 +18,6 @@ namespace TalveNia.Framework
         THIRD_LOGIN,
         IS_SHOW_THIRD_LOGIN,
         NEW_VERSION_RECOMEND,
+        LANUCH_VERSION,
     }
 }
