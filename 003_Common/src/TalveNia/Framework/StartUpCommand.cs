@@ -4,7 +4,7 @@ using UnityEngine;
 namespace TalveNia.Framework
 {
     /// <summary>
-    /// 启动流程：加载配置表与战斗规则，启动Lua，关闭加载界面
+    /// 启动流程：加载配置表与战斗规则，启动Lua（加载界面由Lua关闭）
     /// </summary>
     public static class StartUpCommand
     {
@@ -28,8 +28,6 @@ namespace TalveNia.Framework
             AppFacade.Lua.StartLua();
 
             _Report(1f, "Login_finish");
-            yield return null;
-            AppFacade.Msg.SendByID((int)MessageConstId.LANUCH_CLOSE);
         }
 
         /// <summary>
