@@ -5,7 +5,10 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using LuaInterface;
+using TalveNia.Framework;
 using TalveNia.HttpLib;
+using UnityEngine;
 using Xunit;
 
 public class NetworkTests
@@ -89,5 +92,51 @@ public class NetworkTests
             }
         }
         finally { Request.ConnectFailed -= count; }
+    }
+
+    [Fact]
+    public void LuaDownloadsTheFilesListedOnTheSettingsServer()
+    {
+        Dictionary<string, string> files = new Dictionary<string, string> { { "/a.bin", "A" }, { "/sub/b.bin", "BB" } };
+        string dir = Application.persistentDataPath;
+        File.Delete(Path.Combine(dir, "a.bin"));
+        if (Directory.Exists(Path.Combine(dir, "sub"))) { Directory.Delete(Path.Combine(dir, "sub"), true); }
+        using (HttpListener server = new HttpListener())
+        using (GameLoop game = new GameLoop())
+        {
+            server.Prefixes.Add("http://" + StartUpConstValue.AssetServerIp + ":" + StartUpConstValue.AssetServerPoint + "/");
+            server.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    HttpListenerContext c;
+                    try { c = server.GetContext(); } catch { return; }
+                    string body;
+                    lock (files) { files.TryGetValue(c.Request.Url.AbsolutePath, out body); }
+                    byte[] reply = Encoding.UTF8.GetBytes(body ?? "");
+                    c.Response.StatusCode = body == null ? 404 : 200;
+                    c.Response.ContentLength64 = reply.Length;
+                    c.Response.OutputStream.Write(reply, 0, reply.Length);
+                    c.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+
+            game.RunUntil(() => AppFacade.Lua.State != null);
+            LuaState lua = AppFacade.Lua.State;
+            const string download = "assets = TalveNia.Framework.AssetsManager.New() assets:DownloadAllAssetbundles()";
+            // No file list on the server: the failure is reported, not a finished download.
+            lua.DoString(download);
+            game.RunUntil(() => !(bool)lua.DoStringResult("return assets.IsDownloading"));
+            Assert.Equal(0.0, (double)lua.DoStringResult("return assets.DownloadProgress"));
+            Assert.Contains("<AssetsManager> download failed: files.txt", game.Log);
+
+            lock (files) { files["/files.txt"] = "a.bin\nsub/b.bin\n"; }
+            lua.DoString(download);
+            game.RunUntil(() => !(bool)lua.DoStringResult("return assets.IsDownloading"));
+            Assert.Equal(1.0, (double)lua.DoStringResult("return assets.DownloadProgress"));
+            Assert.Equal("A", File.ReadAllText(Path.Combine(dir, "a.bin")));
+            Assert.Equal("BB", File.ReadAllText(Path.Combine(dir, "sub/b.bin")));
+        }
     }
 }

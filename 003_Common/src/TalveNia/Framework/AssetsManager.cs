@@ -33,12 +33,18 @@ namespace TalveNia.Framework
 
             public bool IsDone { get { return m_bDisposed || (m_files != null && m_done == m_files.Length); } }
 
-            public float Progress { get { return m_files == null || m_files.Length == 0 ? (IsDone ? 1f : 0f) : (float)m_done / m_files.Length; } }
+            public float Progress { get { return m_files == null ? 0f : m_files.Length == 0 ? 1f : (float)m_done / m_files.Length; } }
 
             void _OnFileList(string text)
             {
                 if (m_bDisposed) { return; }
-                m_files = text == null ? new string[0] : text.Split(new char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
+                if (text == null)
+                {
+                    ConsoleHelper.LogError("<AssetsManager> download failed: " + FileList);
+                    Dispose();
+                    return;
+                }
+                m_files = text.Split(new char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
                 _Next();
             }
 

@@ -36,8 +36,8 @@ namespace TalveNia.Framework
         public static bool UpdateMode = true;
         public static string AssetServerIp = GameSettings.Instance.UpdateServerUrl;
         public static int AssetServerPoint = GameSettings.Instance.UpdateServerPort;
-        public static string UpdateUrl = null;
-        public static string AssetsUrl = null;
+        public static string UpdateUrl = "http://" + AssetServerIp + ":" + AssetServerPoint;
+        public static string AssetsUrl = UpdateUrl;
         public static int AssetVersion = -1;
     }
 }
