@@ -74,7 +74,7 @@ public class LuaTests
                 function Setup(audio)
                     audio:SetSoundVolume(0.25)
                     audio.MusicOnOff = false
-                    player = audio:Play('click')
+                    player = audio:Play('audios/sound/button.wav')
                     music = audio:PlayMusic('theme')
                     return audio.SoundVolume
                 end");
@@ -82,6 +82,7 @@ public class LuaTests
             AudioPlayer sound = (AudioPlayer)lua["player"];
             AudioPlayer music = (AudioPlayer)lua["music"];
             Assert.Equal(0.25f, sound.Volume, 3);
+            Assert.Equal("button", sound.Source.clip.name);
             Assert.Equal(0f, music.Volume);
             lua.DoString("function Off(audio) audio.SoundOnOff = false end");
             lua.GetFunction("Off").Call(AppFacade.Audios);

@@ -9,7 +9,7 @@ namespace TalveNia.Framework
     public class AudioManager : ITicker
     {
         /// <summary>
-        /// 声音资源的来源：本地Resources/Audio，或下载地址
+        /// 声音资源的来源：本地Resources（名字即Resources下的路径），或下载地址
         /// </summary>
         public enum EType
         {
@@ -24,7 +24,6 @@ namespace TalveNia.Framework
             public bool Loop;
         }
 
-        private const string AudioFolder = "Audio/";
         private const string KeyMusicOnOff = "MusicOnOff";
         private const string KeySoundOnOff = "SoundOnOff";
         private const string KeyMusicVolume = "MusicVolume";
@@ -203,7 +202,7 @@ namespace TalveNia.Framework
         {
             if (type == EType.Local)
             {
-                player.Play(AppFacade.Assets.GetResource<AudioClip>(AudioFolder + name));
+                player.Play(AppFacade.Assets.GetResource<AudioClip>(name));
             }
             else
             {
