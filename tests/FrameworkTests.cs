@@ -17,7 +17,7 @@ public class FrameworkTests
         int calls = 0;
         object body = null;
         MessageHandle once = null;
-        once = m => { calls++; body = m.Body; msg.UnregisterByID(9001, once); };
+        once = m => { calls++; body = m.Body; if (calls == 1) { msg.UnregisterByID(9001, once); } };
         Assert.True(msg.RegisterByID(9001, once));
         int other = 0;
         msg.RegisterByName("TEST_A", m => other++);
@@ -26,6 +26,11 @@ public class FrameworkTests
         Assert.Equal(1, calls);
         Assert.Equal("hello", body);
         Assert.Equal(2, other);
+        // Registered again, it stays for every later send: the applied order is gone.
+        msg.RegisterByID(9001, once);
+        msg.SendByID(9001);
+        msg.SendByID(9001);
+        Assert.Equal(3, calls);
         msg.DestroySelf();
     }
 

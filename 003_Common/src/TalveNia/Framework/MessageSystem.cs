@@ -151,7 +151,9 @@ namespace TalveNia.Framework
 		{
 			// Replays every queued order. Orders for a message that is still being handled are
 			// queued again instead of removed.
-			m_arrToUnregisterOrders.ForEach((x) => {UnregisterByID( x.m_ID, x.m_handle);});
+			List<ToUnregisterOrder> orders = m_arrToUnregisterOrders;
+			m_arrToUnregisterOrders = new List<ToUnregisterOrder>();
+			orders.ForEach((x) => {UnregisterByID( x.m_ID, x.m_handle);});
 		}
 
 		/// <summary>
@@ -333,14 +335,13 @@ namespace TalveNia.Framework
 				// The message goes back to the pool before the queued removals run; _message.ID is
 				// read after Destroy and stays valid only because nothing in between calls Create.
 				_message.Destroy();
-				// Queued removals are applied only for this message's ID. Orders are never removed
-				// from m_arrToUnregisterOrders, so they stay queued and are applied again on later
-				// sends.
+				// Queued removals are applied only for this message's ID, then dropped from the queue.
 				m_arrToUnregisterOrders.ForEach( (x)=>{
 					if (x.m_ID == _message.ID) {
 						UnregisterByID(x.m_ID, x.m_handle);
 					}
 				});
+				m_arrToUnregisterOrders.RemoveAll((x) => x.m_ID == _message.ID);
 			}
 		}
 
