@@ -1,6 +1,8 @@
 // Stand-in for UnityEngine (the engine): Application, Time, Screen and Debug, written for this project.
 using System;
 using System.IO;
+using System.Linq;
+using System.Net.NetworkInformation;
 
 namespace UnityEngine
 {
@@ -36,8 +38,18 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The device's network state; the host or a test sets it (the device is not rebuilt).</summary>
-        public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
+        private static NetworkReachability? s_reachability;
+
+        /// <summary>This machine's network state: reachable while an interface other than loopback is up. A test may set it.</summary>
+        public static NetworkReachability internetReachability
+        {
+            get
+            {
+                return s_reachability ?? (NetworkInterface.GetAllNetworkInterfaces().Any(n => n.OperationalStatus == OperationalStatus.Up && n.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                    ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable);
+            }
+            set { s_reachability = value; }
+        }
 
         public static bool isPlaying { get { return true; } }
         public static bool isQuitting { get; private set; }
