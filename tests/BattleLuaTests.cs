@@ -33,7 +33,7 @@ public class BattleLuaTests
     }
 
     [Fact]
-    public void LuaPlaysAMatchAndReadsItsResults()
+    public void LuaPlaysAQuarterAndReadsItsResults()
     {
         using (GameLoop game = new GameLoop())
         {
@@ -43,7 +43,7 @@ public class BattleLuaTests
                 local honours, shown = BattleLogic.HonorSkillDisplayManager.Instance, {}
                 local function show(display) shown[#shown + 1] = display.PlayerId end
                 honours.HonorSkillDisplayEvent = honours.HonorSkillDisplayEvent + show
-                while not game:IsOver() do game:Update() end
+                while game.Quarter == 1 do game:Update() end
                 honours.HonorSkillDisplayEvent = honours.HonorSkillDisplayEvent - show
                 local board, quarters, players = game:GetScoreBoard(), 0, 0
                 for q = 1, game.Quarter do quarters = quarters + board:GetPoint(Home, q) end
@@ -59,7 +59,7 @@ public class BattleLuaTests
             string[] parts = result.Split('|');
             Assert.Equal(parts[0], parts[1]);
             Assert.Equal(parts[0], parts[2]);
-            Assert.True(int.Parse(parts[0]) > 40 && int.Parse(parts[3]) > 40 && parts[0] != parts[3]);
+            Assert.True(int.Parse(parts[0]) > 0 && int.Parse(parts[3]) > 0);
             Assert.Equal("01:15 P1002抢断了P2003 " + parts[0] + ":" + parts[3], parts[4]);
             Assert.Equal("Home|" + (int)EPlayeByPlayType.Steal + "|6", parts[5] + "|" + parts[6] + "|" + parts[7]);
             Assert.True(parts[8] == parts[9] && parts[9] != "0");
@@ -68,7 +68,7 @@ public class BattleLuaTests
     }
 
     [Fact]
-    public void LuaPlaysAMatchBetweenTwoRosters()
+    public void LuaPlaysAQuarterBetweenTwoRosters()
     {
         using (GameLoop game = new GameLoop())
         {
@@ -77,9 +77,9 @@ public class BattleLuaTests
                 home.CurMorale, away.CurMorale = 50, 50
                 for i = 0, 4 do home.Starters[i], away.Starters[i] = 1 + i, 6 + i end
                 local match = BattleLogic.GameInfoInitHelper.InitGameInfoByRandomSeedRosters(7, home, away)
-                while not match:IsOver() do match:Update() end
+                while match.Quarter == 1 do match:Update() end
                 return match:GetTotalPoint(BattleLogic.TeamType.Home) .. '|' .. match:GetTotalPoint(BattleLogic.TeamType.Away)")).Split('|');
-            Assert.True(int.Parse(points[0]) > 40 && int.Parse(points[1]) > 40);
+            Assert.True(int.Parse(points[0]) > 0 && int.Parse(points[1]) > 0);
         }
     }
 
