@@ -219,18 +219,22 @@ public class MatchTests
     public void ClutchTimeSwitchesToThreePointsStallingAndFouling()
     {
         GameInfo game = RosterGame(6);
-        Run(game, () => game.Quarter == 4 && game.QuarterTime < 20 && game.Ball.Owner != null);
+        Run(game, () =>
+        {
+            Assert.False(game.QuarterTime > 120 && game.Teams.Any(t => t.SpecialOff != ESpecialOff.None || t.SpecialDef != ESpecialDef.None));
+            return game.Quarter == 4 && game.QuarterTime < 20 && game.Ball.Owner != null;
+        });
         Team atk = game.AttackTeam, def = game.DefTeam;
         game.AddTeamPoint(def.TeamType, game.GetTotalPoint(atk.TeamType) - game.GetTotalPoint(def.TeamType) + 3);
-        atk.ResetSepcialTac();
-        def.ResetSepcialTac();
         game.StartNewRound();
         Assert.Equal(ESpecialOff.ThreePoint, atk.SpecialOff);
         Assert.Equal(ESpecialDef.None, def.SpecialDef);
         game.AddTeamPoint(atk.TeamType, 5);
-        atk.ResetSepcialTac();
         game.StartNewRound();
         Assert.Equal(ESpecialOff.DelayTime, atk.SpecialOff);
         Assert.Equal(ESpecialDef.Foul, def.SpecialDef);
+        game.AddTeamPoint(def.TeamType, 30);
+        game.StartNewRound();
+        Assert.True(atk.SpecialOff == ESpecialOff.None && def.SpecialDef == ESpecialDef.None);
     }
 }

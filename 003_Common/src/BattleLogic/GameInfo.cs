@@ -447,6 +447,7 @@ namespace BattleLogic
                 team.ClearAskBallInfo();
                 team.ClearInsideAtkDebuffPlayer();
                 team.PassBallInfo.Clear();
+                team.ResetSepcialTac();
             }
             SpecialTimeTacManager.ChangeOffSpecialTac();
             SpecialTimeTacManager.ChangeDefSpecialTac();

@@ -60,8 +60,8 @@ namespace BattleLogic.Manager
 
         /// <summary>
         /// gap is the defender's points minus the attacker's, so a positive gap means the attacker
-        /// trails. SpecialOff is only set here and never reset, so a team keeps its last tactic
-        /// when nothing matches.
+        /// trails. SpecialOff is only set here; GameInfo.StartNewRound resets both teams first, so
+        /// a team has no tactic when nothing matches.
         /// </summary>
         public void ChangeOffSpecialTac()
         {
@@ -101,7 +101,8 @@ namespace BattleLogic.Manager
         /// Applies only in quarter 4 or later. The whole-number quarter time picks row quarterTime
         /// - 1 of the attack gap table, clamped to the first and last rows. Rows must therefore be
         /// ordered one per unit of time starting at 1; the Second column is never consulted. Min
-        /// and Max bound the gap inclusively.
+        /// and Max bound the gap inclusively. The table's last row (61) has Min above Max, so no
+        /// gap matches past the 60 seconds the table covers.
         /// </summary>
         private bool IsGapInSpecialTime(int quarter, int quarterTime, int gap)
         {
