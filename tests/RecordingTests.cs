@@ -45,6 +45,7 @@ public class RecordingTests
         {
             game.Update();
             video.OnGameInfoUpdate(game);
+            Assert.True(game.CurRoundRemaingTime <= Round.RoundSeconds);
         }
         MatchRecord record = match.MatchRecord;
         game.GetBoxScore().GetTeamAllBoxScore(TeamType.Home).SaveToDBMatch(record.HomeRecord);

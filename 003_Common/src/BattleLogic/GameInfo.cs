@@ -97,7 +97,7 @@ namespace BattleLogic
         public Field LeftField { get { return leftField; } }
         public Field RightField { get { return rightField; } }
         public Round CurRound { get { return curRound; } }
-        public Fix64 CurRoundRemaingTime { get { return TimeFrameConverter.ConvertFrameToSecondInF64(curRound.RemainFrame); } }
+        public Fix64 CurRoundRemaingTime { get { return curRound.RemainFrame == int.MaxValue ? Fix64.Zero : TimeFrameConverter.ConvertFrameToSecondInF64(curRound.RemainFrame); } }
         /// <summary>
         /// 比赛时间走过的帧数
         /// </summary>
