@@ -47,6 +47,8 @@ public class RecordingTests
             video.OnGameInfoUpdate(game);
             Assert.True(game.CurRoundRemaingTime <= Round.RoundSeconds);
         }
+        Assert.Equal(game.GetTotalPoint(TeamType.Home) + game.GetTotalPoint(TeamType.Away), video.report.LstFrame.Where(f => f.lBoxScoreChange != null)
+            .SelectMany(f => f.lBoxScoreChange).SelectMany(c => c.ChangeList).Where(u => u.Index == (byte)BoxScoreType.PTS).Sum(u => u.Value));
         MatchRecord record = match.MatchRecord;
         game.GetBoxScore().GetTeamAllBoxScore(TeamType.Home).SaveToDBMatch(record.HomeRecord);
         game.GetBoxScore().GetTeamAllBoxScore(TeamType.Away).SaveToDBMatch(record.AwayRecord);

@@ -13,10 +13,12 @@ namespace BattleLogic
             return teamType == TeamType.Home ? home : away;
         }
 
-        public void Add(TeamType teamType, long roleID, BoxScoreType type, int value, bool addTeamBoxScore)
+        public void Add(Player player, BoxScoreType type, int value, bool addTeamBoxScore)
         {
-            TeamBoxScore team = GetTeamAllBoxScore(teamType);
-            team.GetPerson(roleID).Add(type, value);
+            TeamBoxScore team = GetTeamAllBoxScore(player.OwnerTeam.TeamType);
+            BoxScorePerson person = team.GetPerson(player.Id);
+            person.Name = player.Name;
+            person.Add(type, value);
             if (addTeamBoxScore)
             {
                 team.TeamBox.Add(type, value);

@@ -8,6 +8,7 @@ namespace BattleLogic
     public class BoxScorePerson
     {
         public long RoleID;
+        public string Name = string.Empty;
         public List<double> lstScore = new List<double>(new double[(int)BoxScoreType.End]);
 
         public BoxScorePerson(long roleID)

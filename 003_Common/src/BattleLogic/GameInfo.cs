@@ -630,7 +630,7 @@ namespace BattleLogic
         {
             TeamType teamType = player.OwnerTeam.TeamType;
             AddTeamPoint(teamType, point);
-            AddPersoanlBoxScore(player, BoxScoreType.PTS, point, true);
+            boxScore.Add(player, BoxScoreType.PTS, point, true);
             TimeOutManager.AddPoint(teamType, point);
             EAddPointType type = shotType == ShotType.FreeThrow ? EAddPointType.FreeThrow : shotType == ShotType.JumpShot3 ? EAddPointType.Point3 : shotType == ShotType.JumpShot2 ? EAddPointType.Middle : EAddPointType.Inside;
             player.OwnerTeam.AddPointType[(int)type] += point;
@@ -658,7 +658,7 @@ namespace BattleLogic
 
         public virtual void AddPersoanlBoxScore(Player player, BoxScoreType type, int score, bool addTeamBoxSorce = true)
         {
-            boxScore.Add(player.OwnerTeam.TeamType, player.Id, type, score, addTeamBoxSorce);
+            boxScore.Add(player, type, score, addTeamBoxSorce);
         }
 
         public string GetPersonalBoxScore(TeamType teamType, long id, BoxScoreType type)

@@ -37,7 +37,7 @@ namespace BattleLogic
 
         private static MatchRecordPerson ToRecord(BoxScorePerson person)
         {
-            MatchRecordPerson record = new MatchRecordPerson { RoleID = person.RoleID };
+            MatchRecordPerson record = new MatchRecordPerson { RoleID = person.RoleID, Name = person.Name };
             for (int i = 0; i < record.SzScore.Length; ++i)
             {
                 record.SzScore[i] = person.lstScore[i];
