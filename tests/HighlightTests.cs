@@ -26,7 +26,7 @@ public class HighlightTests
         Played p = new Played();
         HonorSkillDisplayManager.HonorSkillDisplayHanlder handler = p.Shown.Add;
         HonorSkillDisplayManager.Instance.HonorSkillDisplayEvent += handler;
-        p.Game = GameInfoInitHelper.InitGameInfoFromDB(3, home, away, 0, 1, 1, highLight);
+        p.Game = GameInfoInitHelper.InitGameInfoFromDB(6, home, away, 0, 1, 1, highLight);
         p.Score[0] = new[] { 0, 0 };
         while (!p.Game.IsOver())
         {

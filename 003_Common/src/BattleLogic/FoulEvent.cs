@@ -52,6 +52,7 @@ namespace BattleLogic
                 gameInfo.AddGameEvent(ft);
                 return BehaviourTreeStatus.Success;
             }
+            gameInfo.ResetTo14(false);
             Position pos = fouled.OwnerTeam.AttackField.GetFoulThrowInPos(gameInfo.Ball.Pos);
             SetBallTask(GameEventType.FoulThrowIn);
             if (gameInfo.TimeOutManager.DoByOutOfPlay(true))
