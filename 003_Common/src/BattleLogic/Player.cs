@@ -92,7 +92,7 @@ namespace BattleLogic
 
         public Fix64 GetAttrByIndexInFix64(int index)
         {
-            return index > 0 && index < Attributes.Length ? (Fix64)Math.Max(100, Attributes[index]) / 100 : Fix64.One;
+            return index > 0 && index < Attributes.Length ? (Fix64)Math.Max(100, index < (int)PlayerAttribute.Overall ? Attributes[index] * Common.Manager.SingletonBase<MoraleManager>.Instance.GetTeamRate(OwnerTeam) / 10000 : Attributes[index]) / 100 : Fix64.One;
         }
 
         public void InitFromTELDEZA(TELDEZA_Row_Data row)
