@@ -97,7 +97,7 @@ namespace BattleLogic
         public Field LeftField { get { return leftField; } }
         public Field RightField { get { return rightField; } }
         public Round CurRound { get { return curRound; } }
-        public Fix64 CurRoundRemaingTime { get { return TimeFrameConverter.ConvertFrameToSecondInF64(curRound.RemainFrame); } }
+        public Fix64 CurRoundRemaingTime { get { return curRound.RemainFrame == int.MaxValue ? Fix64.Zero : TimeFrameConverter.ConvertFrameToSecondInF64(curRound.RemainFrame); } }
         /// <summary>
         /// 比赛时间走过的帧数
         /// </summary>
@@ -447,6 +447,7 @@ namespace BattleLogic
                 team.ClearAskBallInfo();
                 team.ClearInsideAtkDebuffPlayer();
                 team.PassBallInfo.Clear();
+                team.ResetSepcialTac();
             }
             SpecialTimeTacManager.ChangeOffSpecialTac();
             SpecialTimeTacManager.ChangeDefSpecialTac();
@@ -629,7 +630,7 @@ namespace BattleLogic
         {
             TeamType teamType = player.OwnerTeam.TeamType;
             AddTeamPoint(teamType, point);
-            AddPersoanlBoxScore(player, BoxScoreType.PTS, point, true);
+            boxScore.Add(player, BoxScoreType.PTS, point, true);
             TimeOutManager.AddPoint(teamType, point);
             EAddPointType type = shotType == ShotType.FreeThrow ? EAddPointType.FreeThrow : shotType == ShotType.JumpShot3 ? EAddPointType.Point3 : shotType == ShotType.JumpShot2 ? EAddPointType.Middle : EAddPointType.Inside;
             player.OwnerTeam.AddPointType[(int)type] += point;
@@ -657,7 +658,7 @@ namespace BattleLogic
 
         public virtual void AddPersoanlBoxScore(Player player, BoxScoreType type, int score, bool addTeamBoxSorce = true)
         {
-            boxScore.Add(player.OwnerTeam.TeamType, player.Id, type, score, addTeamBoxSorce);
+            boxScore.Add(player, type, score, addTeamBoxSorce);
         }
 
         public string GetPersonalBoxScore(TeamType teamType, long id, BoxScoreType type)
