@@ -22,30 +22,43 @@ public class NetworkTests
         return port;
     }
 
+    /// <summary>Starts a server on the address that answers each request with the body the handler gives
+    /// (null: 404), always with Content-Length.</summary>
+    static HttpListener Serve(string url, Func<HttpListenerContext, string> answer)
+    {
+        HttpListener server = new HttpListener();
+        server.Prefixes.Add(url);
+        server.Start();
+        new Thread(() =>
+        {
+            while (true)
+            {
+                HttpListenerContext c;
+                try { c = server.GetContext(); } catch { return; }
+                string body = answer(c);
+                byte[] reply = Encoding.UTF8.GetBytes(body ?? "");
+                c.Response.StatusCode = body == null ? 404 : 200;
+                c.Response.ContentLength64 = reply.Length;
+                c.Response.OutputStream.Write(reply, 0, reply.Length);
+                c.Response.Close();
+            }
+        }) { IsBackground = true }.Start();
+        return server;
+    }
+
     [Fact]
     public void QueuedGetAndPostRunOneAfterTheOtherAndAnswerOnTheMainThread()
     {
         string url = "http://127.0.0.1:" + FreePort() + "/";
         List<string> seen = new List<string>();
-        using (HttpListener server = new HttpListener())
+        using (Serve(url, c =>
+        {
+            string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+            lock (seen) { seen.Add(c.Request.HttpMethod + c.Request.Url.AbsolutePath + body); }
+            return "re:" + c.Request.Url.AbsolutePath + body;
+        }))
         using (GameLoop game = new GameLoop())
         {
-            server.Prefixes.Add(url);
-            server.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    HttpListenerContext c;
-                    try { c = server.GetContext(); } catch { return; }
-                    string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-                    lock (seen) { seen.Add(c.Request.HttpMethod + c.Request.Url.AbsolutePath + body); }
-                    byte[] reply = Encoding.UTF8.GetBytes("re:" + c.Request.Url.AbsolutePath + body);
-                    c.Response.ContentLength64 = reply.Length;
-                    c.Response.OutputStream.Write(reply, 0, reply.Length);
-                    c.Response.Close();
-                }
-            }) { IsBackground = true }.Start();
 
             int main = Environment.CurrentManagedThreadId;
             List<string> replies = new List<string>();
@@ -100,26 +113,14 @@ public class NetworkTests
         string dir = Application.persistentDataPath;
         File.Delete(Path.Combine(dir, "a.bin"));
         if (Directory.Exists(Path.Combine(dir, "sub"))) { Directory.Delete(Path.Combine(dir, "sub"), true); }
-        using (HttpListener server = new HttpListener())
+        using (Serve("http://" + StartUpConstValue.AssetServerIp + ":" + StartUpConstValue.AssetServerPoint + "/", c =>
+        {
+            string body;
+            lock (files) { files.TryGetValue(c.Request.Url.AbsolutePath, out body); }
+            return body;
+        }))
         using (GameLoop game = new GameLoop())
         {
-            server.Prefixes.Add("http://" + StartUpConstValue.AssetServerIp + ":" + StartUpConstValue.AssetServerPoint + "/");
-            server.Start();
-            new Thread(() =>
-            {
-                while (true)
-                {
-                    HttpListenerContext c;
-                    try { c = server.GetContext(); } catch { return; }
-                    string body;
-                    lock (files) { files.TryGetValue(c.Request.Url.AbsolutePath, out body); }
-                    byte[] reply = Encoding.UTF8.GetBytes(body ?? "");
-                    c.Response.StatusCode = body == null ? 404 : 200;
-                    c.Response.ContentLength64 = reply.Length;
-                    c.Response.OutputStream.Write(reply, 0, reply.Length);
-                    c.Response.Close();
-                }
-            }) { IsBackground = true }.Start();
 
             game.RunUntil(() => AppFacade.Lua.State != null);
             LuaState lua = AppFacade.Lua.State;
