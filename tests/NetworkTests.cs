@@ -23,7 +23,7 @@ public class NetworkTests
     }
 
     /// <summary>Starts a server on the address that answers each request with the body the handler gives
-    /// (null: 404), always with Content-Length.</summary>
+    /// (null: 404), with Content-Length unless the handler chose chunked encoding.</summary>
     static HttpListener Serve(string url, Func<HttpListenerContext, string> answer)
     {
         HttpListener server = new HttpListener();
@@ -38,7 +38,7 @@ public class NetworkTests
                 string body = answer(c);
                 byte[] reply = Encoding.UTF8.GetBytes(body ?? "");
                 c.Response.StatusCode = body == null ? 404 : 200;
-                c.Response.ContentLength64 = reply.Length;
+                if (!c.Response.SendChunked) { c.Response.ContentLength64 = reply.Length; }
                 c.Response.OutputStream.Write(reply, 0, reply.Length);
                 c.Response.Close();
             }
@@ -55,6 +55,8 @@ public class NetworkTests
         {
             string body = new StreamReader(c.Request.InputStream).ReadToEnd();
             lock (seen) { seen.Add(c.Request.HttpMethod + c.Request.Url.AbsolutePath + body); }
+            // The POST's reply comes chunked, with no Content-Length.
+            c.Response.SendChunked = c.Request.HttpMethod == "POST";
             return "re:" + c.Request.Url.AbsolutePath + body;
         }))
         using (GameLoop game = new GameLoop())

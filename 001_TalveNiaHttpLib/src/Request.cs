@@ -156,24 +156,23 @@ namespace TalveNia.HttpLib
 			{
 				using (Stream stream = _response.GetResponseStream())
 				{
-					// The buffer is presized from ContentLength, so a reply without that header
-					// (-1) makes this constructor throw and the failure reaches the callback or
-					// event.
-					using (MemoryStream memstream = new MemoryStream((int)_response.ContentLength))
+					// The buffer is presized from ContentLength when that header is present;
+					// otherwise (-1) it grows as data arrives.
+					using (MemoryStream memstream = _response.ContentLength >= 0 ? new MemoryStream((int)_response.ContentLength) : new MemoryStream())
 					{
 						int count;
-						// The shared 1024-byte buffer is locked because every pool thread reads
-						// through it; concurrent downloads copy one at a time while holding it.
-						lock (arrBytesBuf) // saves memory by limiting system to read 1024 bytes at once, but able to hold up to
+						// Each call reads through its own 1024-byte buffer, so concurrent downloads
+						// do not wait on one another.
+						byte[] readBuf = new byte[arrBytesBuf.Length]; // reads 1024 bytes at once, but able to hold up to
 						{				   // file_size (eg. 5MB ~= 5,242,880Bytes).
-							while ((count = stream.Read(arrBytesBuf, 0, arrBytesBuf.Length)) > 0)
-								memstream.Write(arrBytesBuf, 0, count);
+							while ((count = stream.Read(readBuf, 0, readBuf.Length)) > 0)
+								memstream.Write(readBuf, 0, count);
 						}
 
 						byte[] arrResult = memstream.ToArray();
-						// A short or oversized body is treated as a failure rather than handed to
-						// the callback.
-						if (arrResult.Length != _response.ContentLength)
+						// When ContentLength is known, a short or oversized body is treated as a
+						// failure rather than handed to the callback.
+						if (_response.ContentLength >= 0 && arrResult.Length != _response.ContentLength)
 							throw new Exception("<MakeRequest> Error: arrResult.Length != _response.ContentLength");
 
 						SuccessCallback(arrResult);
