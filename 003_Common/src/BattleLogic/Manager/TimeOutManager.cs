@@ -203,7 +203,7 @@ namespace BattleLogic.Manager
             PointsTimeOut.Points = Common.TELDEZA.ParameterManager.Instance.GetValue(ParameterEnum.TimeOutPoints);
 
             CrutchNeedFrame = BattleLogic.TimeFrameConverter.GetFrameFixToInt(Common.TELDEZA.ParameterManager.Instance.GetValueFix64(ParameterEnum.TimeOutCrutchTime));
-            CrutchPoints = BattleLogic.TimeFrameConverter.GetFrameFixToInt(Common.TELDEZA.ParameterManager.Instance.GetValueFix64(ParameterEnum.TimeOutCrutchTimeMinPoint));
+            CrutchPoints = Common.TELDEZA.ParameterManager.Instance.GetValue(ParameterEnum.TimeOutCrutchTimeMinPoint);
             // Minutes to seconds, compared with QuarterTime: a setting of 2 means the last 120
             // seconds.
             TimeOutFrontCourtBallSecond = Common.TELDEZA.ParameterManager.Instance.GetValueFix64(ParameterEnum.TimeOutFrontCourtBallTime) * 60;
