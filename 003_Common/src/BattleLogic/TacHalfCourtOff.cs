@@ -292,8 +292,12 @@ namespace BattleLogic
                             else
                             {
                                 // StartPos must name a step whose end point is already recorded.
-                                // This lookup has no ContainsKey check.
-                                Position playerTarget = dicTemp[pas.StartPos];
+                                // An unrecorded StartPos fails the step.
+                                Position playerTarget;
+                                if (!dicTemp.TryGetValue(pas.StartPos, out playerTarget))
+                                {
+                                    return false;
+                                }
                                 TacPaowei.Do(player, pas.Target, playerTarget);
                             }
                         }
