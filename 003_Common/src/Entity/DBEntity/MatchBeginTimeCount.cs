@@ -65,7 +65,7 @@ namespace Entity.DBEntity
 
         public override int GetHashCode()
         {
-            return _id.GetHashCode();
+            return match_server.GetHashCode();
         }
     }
 }
