@@ -191,6 +191,12 @@ namespace Logic
 						tmpInvalidId = invalidId;
 					}
 				}
+				if (i == strLength - 1 && tmpInvalidId != invalidId)
+				{
+					tmpNode = rootNode;
+					i = tmpInvalidId;
+					tmpInvalidId = invalidId;
+				}
 			}
 			return false;
 		}
