@@ -68,7 +68,7 @@ namespace TalveNia.HttpLib
                 }
                 catch (Exception ex)
                 {
-                    SuccessCallback(null);
+                    FailCallback(ex);
                 }
             });
 
@@ -106,7 +106,7 @@ namespace TalveNia.HttpLib
                 }
                 catch (Exception exc)
                 {
-                    SuccessCallback(null);
+                    FailCallback(exc);
                 }
             });
         }
