@@ -190,12 +190,8 @@ namespace TalveNia.HttpLib
 	{
 		public static byte[] StringToBytes(string str)
 		{
-			// Each char is truncated to its low byte, so only characters up to 255 survive; "é"
-			// maps to one byte, wider characters lose their high bits.
-			byte[] data = new byte[str.Length];
-			for (int i = 0; i < data.Length; ++i)
-				data[i] = (byte)str[i];
-			return data;
+			// Encoded as UTF-8, so characters above code point 255 are kept whole.
+			return System.Text.Encoding.UTF8.GetBytes(str);
 		}
 
 		public static string BytesToString(byte[] bytes, int start, int count)

@@ -13,14 +13,8 @@ namespace TalveNia.HttpLib
         /// </summary>
         public static byte[] StringToBytes(string str)
         {
-            byte[] ret = new byte[str.Length];
-            for (int i = 0; i < ret.Length; i += 1)
-            {
-                // Each char keeps only its low 8 bits, so text survives the round trip only for
-                // code points up to 255 (e.g. 'é' 0xE9 stays 0xE9, but '€' 0x20AC becomes 0xAC).
-                ret[i] = (byte)str[i];
-            }
-            return ret;
+            // Encoded as UTF-8, so characters above code point 255 are kept whole.
+            return System.Text.Encoding.UTF8.GetBytes(str);
         }
 
         //--------------------------------------------------------
