@@ -91,6 +91,11 @@ namespace Entity.DBEntity
 			return dBMarketPlayer != null && dBMarketPlayer._id == _id;
 		}
 
+		public override int GetHashCode()
+		{
+			return _id.GetHashCode();
+		}
+
 		/// <summary>
 		/// The last history entry is the most recent bid. An empty history returns false with
 		/// teamId 0.
