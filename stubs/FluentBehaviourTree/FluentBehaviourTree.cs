@@ -1,6 +1,6 @@
 // Stand-in for the Fluent-Behaviour-Tree library (its library part): the status, the tick data,
 // the node interfaces, ActionNode and ConditionNode. The game's SequenceNode and SelectorNode
-// hold GameInfo and are game code in 003_Common.
+// hold GameInfo and are game code in Common/.
 using System;
 
 namespace FluentBehaviourTree
