@@ -9,19 +9,16 @@ public partial class DelegateFactory
     public static System.Delegate CreateDelegate(System.Type t, LuaInterface.LuaFunction func = null)
     {
         DelegateFactory.DelegateCreate value = null;
-        bool flag = !DelegateFactory.dict.TryGetValue(t, out value);
-        if (flag)
+        if (!DelegateFactory.dict.TryGetValue(t, out value))
         {
             throw new LuaInterface.LuaException(string.Format("Delegate {0} not register", LuaInterface.LuaMisc.GetTypeName(t)), null, 1);
         }
-        bool flag2 = func != null;
         System.Delegate result;
-        if (flag2)
+        if (func != null)
         {
             LuaInterface.LuaState luaState = func.GetLuaState();
             LuaInterface.LuaDelegate luaDelegate = luaState.GetLuaDelegate(func);
-            bool flag3 = luaDelegate != null;
-            if (flag3)
+            if (luaDelegate != null)
             {
                 // The cached wrapper is reused so that one Lua function maps to one wrapper per
                 // state. Its stored method must have the signature of t, because
@@ -58,19 +55,16 @@ public partial class DelegateFactory
     public static System.Delegate CreateDelegate(System.Type t, LuaInterface.LuaFunction func, LuaInterface.LuaTable self)
     {
         DelegateFactory.DelegateCreate value = null;
-        bool flag = !DelegateFactory.dict.TryGetValue(t, out value);
-        if (flag)
+        if (!DelegateFactory.dict.TryGetValue(t, out value))
         {
             throw new LuaInterface.LuaException(string.Format("Delegate {0} not register", LuaInterface.LuaMisc.GetTypeName(t)), null, 1);
         }
-        bool flag2 = func != null;
         System.Delegate result;
-        if (flag2)
+        if (func != null)
         {
             LuaInterface.LuaState luaState = func.GetLuaState();
             LuaInterface.LuaDelegate luaDelegate = luaState.GetLuaDelegate(func, self);
-            bool flag3 = luaDelegate != null;
-            if (flag3)
+            if (luaDelegate != null)
             {
                 result = System.Delegate.CreateDelegate(t, luaDelegate, luaDelegate.method);
             }
@@ -102,8 +96,7 @@ public partial class DelegateFactory
         for (int i = 0; i < invocationList.Length; i++)
         {
             LuaInterface.LuaDelegate luaDelegate = invocationList[i].Target as LuaInterface.LuaDelegate;
-            bool flag = luaDelegate != null && luaDelegate.func == func;
-            if (flag)
+            if (luaDelegate != null && luaDelegate.func == func)
             {
                 // Delegate.Remove returns a new delegate, or null once the last entry is gone, so
                 // callers must store the returned value.
@@ -125,9 +118,8 @@ public partial class DelegateFactory
     public static System.Delegate RemoveDelegate(System.Delegate obj, System.Delegate dg)
     {
         LuaInterface.LuaDelegate luaDelegate = dg.Target as LuaInterface.LuaDelegate;
-        bool flag = luaDelegate == null;
         System.Delegate result;
-        if (flag)
+        if (luaDelegate == null)
         {
             obj = System.Delegate.Remove(obj, dg);
             result = obj;
@@ -139,8 +131,7 @@ public partial class DelegateFactory
             for (int i = 0; i < invocationList.Length; i++)
             {
                 LuaInterface.LuaDelegate luaDelegate2 = invocationList[i].Target as LuaInterface.LuaDelegate;
-                bool flag2 = luaDelegate2 != null && luaDelegate2 == luaDelegate;
-                if (flag2)
+                if (luaDelegate2 != null && luaDelegate2 == luaDelegate)
                 {
                     obj = System.Delegate.Remove(obj, invocationList[i]);
                     // Both the function and the self table held by the matched wrapper are
@@ -162,9 +153,8 @@ public partial class DelegateFactory
     /// </summary>
     public System.Action System_Action(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         System.Action result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate()
             {
@@ -172,8 +162,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.System_Action_Event system_Action_Event = new DelegateFactory.System_Action_Event(func);
                 System.Action action = new System.Action(system_Action_Event.Call);
@@ -213,9 +202,8 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Events.UnityAction UnityEngine_Events_UnityAction(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UnityEngine.Events.UnityAction result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate()
             {
@@ -223,8 +211,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UnityEngine_Events_UnityAction_Event unityEngine_Events_UnityAction_Event = new DelegateFactory.UnityEngine_Events_UnityAction_Event(func);
                 UnityEngine.Events.UnityAction unityAction = new UnityEngine.Events.UnityAction(unityEngine_Events_UnityAction_Event.Call);
@@ -255,9 +242,8 @@ public partial class DelegateFactory
     /// </summary>
     public System.Predicate<int> System_Predicate_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         System.Predicate<int> result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(int param0)
             {
@@ -266,8 +252,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.System_Predicate_int_Event system_Predicate_int_Event = new DelegateFactory.System_Predicate_int_Event(func);
                 System.Predicate<int> predicate = new System.Predicate<int>(system_Predicate_int_Event.Call);
@@ -297,9 +282,8 @@ public partial class DelegateFactory
     /// </summary>
     public System.Action<int> System_Action_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         System.Action<int> result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(int param0)
             {
@@ -307,8 +291,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.System_Action_int_Event system_Action_int_Event = new DelegateFactory.System_Action_int_Event(func);
                 System.Action<int> action = new System.Action<int>(system_Action_int_Event.Call);
@@ -339,9 +322,8 @@ public partial class DelegateFactory
     /// </summary>
     public System.Comparison<int> System_Comparison_int(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         System.Comparison<int> result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(int param0, int param1)
             {
@@ -350,8 +332,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.System_Comparison_int_Event system_Comparison_int_Event = new DelegateFactory.System_Comparison_int_Event(func);
                 System.Comparison<int> comparison = new System.Comparison<int>(system_Comparison_int_Event.Call);
@@ -382,9 +363,8 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Camera.CameraCallback UnityEngine_Camera_CameraCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UnityEngine.Camera.CameraCallback result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(UnityEngine.Camera param0)
             {
@@ -392,8 +372,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UnityEngine_Camera_CameraCallback_Event unityEngine_Camera_CameraCallback_Event = new DelegateFactory.UnityEngine_Camera_CameraCallback_Event(func);
                 UnityEngine.Camera.CameraCallback cameraCallback = new UnityEngine.Camera.CameraCallback(unityEngine_Camera_CameraCallback_Event.Call);
@@ -423,9 +402,8 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Application.LowMemoryCallback UnityEngine_Application_LowMemoryCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UnityEngine.Application.LowMemoryCallback result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate()
             {
@@ -433,8 +411,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UnityEngine_Application_LowMemoryCallback_Event unityEngine_Application_LowMemoryCallback_Event = new DelegateFactory.UnityEngine_Application_LowMemoryCallback_Event(func);
                 UnityEngine.Application.LowMemoryCallback lowMemoryCallback = new UnityEngine.Application.LowMemoryCallback(unityEngine_Application_LowMemoryCallback_Event.Call);
@@ -465,9 +442,8 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Application.AdvertisingIdentifierCallback UnityEngine_Application_AdvertisingIdentifierCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UnityEngine.Application.AdvertisingIdentifierCallback result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(string param0, bool param1, string param2)
             {
@@ -475,8 +451,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UnityEngine_Application_AdvertisingIdentifierCallback_Event unityEngine_Application_AdvertisingIdentifierCallback_Event = new DelegateFactory.UnityEngine_Application_AdvertisingIdentifierCallback_Event(func);
                 UnityEngine.Application.AdvertisingIdentifierCallback advertisingIdentifierCallback = new UnityEngine.Application.AdvertisingIdentifierCallback(unityEngine_Application_AdvertisingIdentifierCallback_Event.Call);
@@ -507,9 +482,8 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.Application.LogCallback UnityEngine_Application_LogCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UnityEngine.Application.LogCallback result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(string param0, string param1, UnityEngine.LogType param2)
             {
@@ -517,8 +491,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UnityEngine_Application_LogCallback_Event unityEngine_Application_LogCallback_Event = new DelegateFactory.UnityEngine_Application_LogCallback_Event(func);
                 UnityEngine.Application.LogCallback logCallback = new UnityEngine.Application.LogCallback(unityEngine_Application_LogCallback_Event.Call);
@@ -549,9 +522,8 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.AudioClip.PCMReaderCallback UnityEngine_AudioClip_PCMReaderCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UnityEngine.AudioClip.PCMReaderCallback result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(float[] param0)
             {
@@ -559,8 +531,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UnityEngine_AudioClip_PCMReaderCallback_Event unityEngine_AudioClip_PCMReaderCallback_Event = new DelegateFactory.UnityEngine_AudioClip_PCMReaderCallback_Event(func);
                 UnityEngine.AudioClip.PCMReaderCallback pcmreaderCallback = new UnityEngine.AudioClip.PCMReaderCallback(unityEngine_AudioClip_PCMReaderCallback_Event.Call);
@@ -591,9 +562,8 @@ public partial class DelegateFactory
     /// </summary>
     public UnityEngine.AudioClip.PCMSetPositionCallback UnityEngine_AudioClip_PCMSetPositionCallback(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UnityEngine.AudioClip.PCMSetPositionCallback result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(int param0)
             {
@@ -601,8 +571,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UnityEngine_AudioClip_PCMSetPositionCallback_Event unityEngine_AudioClip_PCMSetPositionCallback_Event = new DelegateFactory.UnityEngine_AudioClip_PCMSetPositionCallback_Event(func);
                 UnityEngine.AudioClip.PCMSetPositionCallback pcmsetPositionCallback = new UnityEngine.AudioClip.PCMSetPositionCallback(unityEngine_AudioClip_PCMSetPositionCallback_Event.Call);
@@ -633,9 +602,8 @@ public partial class DelegateFactory
     /// </summary>
     public UICamera.GetKeyStateFunc UICamera_GetKeyStateFunc(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UICamera.GetKeyStateFunc result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(UnityEngine.KeyCode param0)
             {
@@ -644,8 +612,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UICamera_GetKeyStateFunc_Event uicamera_GetKeyStateFunc_Event = new DelegateFactory.UICamera_GetKeyStateFunc_Event(func);
                 UICamera.GetKeyStateFunc getKeyStateFunc = new UICamera.GetKeyStateFunc(uicamera_GetKeyStateFunc_Event.Call);
@@ -676,9 +643,8 @@ public partial class DelegateFactory
     /// </summary>
     public UICamera.GetAxisFunc UICamera_GetAxisFunc(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UICamera.GetAxisFunc result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(string param0)
             {
@@ -687,8 +653,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UICamera_GetAxisFunc_Event uicamera_GetAxisFunc_Event = new DelegateFactory.UICamera_GetAxisFunc_Event(func);
                 UICamera.GetAxisFunc getAxisFunc = new UICamera.GetAxisFunc(uicamera_GetAxisFunc_Event.Call);
@@ -718,9 +683,8 @@ public partial class DelegateFactory
     /// </summary>
     public UICamera.GetAnyKeyFunc UICamera_GetAnyKeyFunc(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UICamera.GetAnyKeyFunc result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate()
             {
@@ -729,8 +693,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UICamera_GetAnyKeyFunc_Event uicamera_GetAnyKeyFunc_Event = new DelegateFactory.UICamera_GetAnyKeyFunc_Event(func);
                 UICamera.GetAnyKeyFunc getAnyKeyFunc = new UICamera.GetAnyKeyFunc(uicamera_GetAnyKeyFunc_Event.Call);
@@ -761,9 +724,8 @@ public partial class DelegateFactory
     /// </summary>
     public UICamera.GetMouseDelegate UICamera_GetMouseDelegate(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UICamera.GetMouseDelegate result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(int param0)
             {
@@ -772,8 +734,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UICamera_GetMouseDelegate_Event uicamera_GetMouseDelegate_Event = new DelegateFactory.UICamera_GetMouseDelegate_Event(func);
                 UICamera.GetMouseDelegate getMouseDelegate = new UICamera.GetMouseDelegate(uicamera_GetMouseDelegate_Event.Call);
@@ -804,9 +765,8 @@ public partial class DelegateFactory
     /// </summary>
     public UICamera.GetTouchDelegate UICamera_GetTouchDelegate(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UICamera.GetTouchDelegate result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(int param0, bool param1)
             {
@@ -815,8 +775,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UICamera_GetTouchDelegate_Event uicamera_GetTouchDelegate_Event = new DelegateFactory.UICamera_GetTouchDelegate_Event(func);
                 UICamera.GetTouchDelegate getTouchDelegate = new UICamera.GetTouchDelegate(uicamera_GetTouchDelegate_Event.Call);
@@ -846,9 +805,8 @@ public partial class DelegateFactory
     /// </summary>
     public UICamera.RemoveTouchDelegate UICamera_RemoveTouchDelegate(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UICamera.RemoveTouchDelegate result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate(int param0)
             {
@@ -856,8 +814,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UICamera_RemoveTouchDelegate_Event uicamera_RemoveTouchDelegate_Event = new DelegateFactory.UICamera_RemoveTouchDelegate_Event(func);
                 UICamera.RemoveTouchDelegate removeTouchDelegate = new UICamera.RemoveTouchDelegate(uicamera_RemoveTouchDelegate_Event.Call);
@@ -887,9 +844,8 @@ public partial class DelegateFactory
     /// </summary>
     public UICamera.OnScreenResize UICamera_OnScreenResize(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UICamera.OnScreenResize result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate()
             {
@@ -897,8 +853,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UICamera_OnScreenResize_Event uicamera_OnScreenResize_Event = new DelegateFactory.UICamera_OnScreenResize_Event(func);
                 UICamera.OnScreenResize onScreenResize = new UICamera.OnScreenResize(uicamera_OnScreenResize_Event.Call);
@@ -928,9 +883,8 @@ public partial class DelegateFactory
     /// </summary>
     public UICamera.OnCustomInput UICamera_OnCustomInput(LuaInterface.LuaFunction func, LuaInterface.LuaTable self, bool flag)
     {
-        bool flag2 = func == null;
         UICamera.OnCustomInput result;
-        if (flag2)
+        if (func == null)
         {
             result = delegate()
             {
@@ -938,8 +892,7 @@ public partial class DelegateFactory
         }
         else
         {
-            bool flag3 = !flag;
-            if (flag3)
+            if (!flag)
             {
                 DelegateFactory.UICamera_OnCustomInput_Event uicamera_OnCustomInput_Event = new DelegateFactory.UICamera_OnCustomInput_Event(func);
                 UICamera.OnCustomInput onCustomInput = new UICamera.OnCustomInput(uicamera_OnCustomInput_Event.Call);

@@ -54,8 +54,7 @@ public class TalveNia_Framework_AssetsManagerWrap
 			int num = LuaDLL.lua_gettop(L);
 			// New accepts only the empty call; any argument makes construction fail instead of
 			// being ignored.
-			bool flag = num == 0;
-			if (flag)
+			if (num == 0)
 			{
 				TalveNia.Framework.AssetsManager o = new TalveNia.Framework.AssetsManager();
 				ToLua.PushObject(L, o);
@@ -143,8 +142,7 @@ public class TalveNia_Framework_AssetsManagerWrap
 			// Overloads are told apart by the Lua type of argument 2: a string unloads by name, a
 			// UnityEngine.Object unloads that asset. Any other count or type ends in a Lua error
 			// rather than a silent no-op.
-			bool flag = num == 2 && TypeChecker.CheckTypes<string>(L, 2);
-			if (flag)
+			if (num == 2 && TypeChecker.CheckTypes<string>(L, 2))
 			{
 				TalveNia.Framework.AssetsManager assetsManager = (TalveNia.Framework.AssetsManager)ToLua.CheckObject<TalveNia.Framework.AssetsManager>(L, 1);
 				string name = ToLua.ToString(L, 2);
@@ -154,8 +152,7 @@ public class TalveNia_Framework_AssetsManagerWrap
 			else
 			{
 				// Only reached when argument 2 is not a string.
-				bool flag2 = num == 2 && TypeChecker.CheckTypes<UnityEngine.Object>(L, 2);
-				if (flag2)
+				if (num == 2 && TypeChecker.CheckTypes<UnityEngine.Object>(L, 2))
 				{
 					TalveNia.Framework.AssetsManager assetsManager2 = (TalveNia.Framework.AssetsManager)ToLua.CheckObject<TalveNia.Framework.AssetsManager>(L, 1);
 					UnityEngine.Object asset = (UnityEngine.Object)ToLua.ToObject(L, 2);
