@@ -31,7 +31,24 @@ public class FrameworkTests
         msg.SendByID(9001);
         msg.SendByID(9001);
         Assert.Equal(3, calls);
+        // SendMessage: any IMessage<int> reaches the handlers as a Message, and one found by its
+        // name alone (ID 0) applies the removal its handler queued.
+        MessageHandle drop = null;
+        int drops = 0;
+        drop = m => { drops++; msg.UnregisterByName("TEST_A", drop); };
+        msg.RegisterByName("TEST_A", drop);
+        msg.SendMessage(Message.Create(0, "TEST_A", null));
+        msg.SendMessage(new PlainMessage());
+        Assert.Equal("plain", body);
+        Assert.Equal(1, drops);
         msg.DestroySelf();
+    }
+
+    private class PlainMessage : IMessage<int>
+    {
+        public int ID { get { return 0; } }
+        public string Name { get { return "TEST_A"; } }
+        public object Body { get { return "plain"; } set { } }
     }
 
     [Fact]

@@ -295,13 +295,13 @@ namespace TalveNia.Framework
 		{
 			MessageDefine msgDef = null;
 			// IDs of zero or below skip the ID lookup and go straight to the name. A message that
-			// is not a Message arrives in __SendMessage as null.
+			// is not a Message is handed on as a new Message with its definition's ID and name.
 			if (message.ID > 0)
 				msgDef = m_arrMessageDef.Find((x) => { return x.messageID == message.ID; });
 			
 			if (msgDef != null || (m_dicMessageDef.TryGetValue(message.Name, out msgDef)))
 			{
-				__SendMessage(msgDef, message as Message);
+				__SendMessage(msgDef, message as Message ?? Message.Create(msgDef.messageID, msgDef.messageName, message.Body));
 			}
 			else
 			{
@@ -332,16 +332,15 @@ namespace TalveNia.Framework
                 _msgDef.LHandles.ForEach( x => x.Invoke(_message)); 
 				_msgDef.bIsOccopied = false;
 
-				// The message goes back to the pool before the queued removals run; _message.ID is
-				// read after Destroy and stays valid only because nothing in between calls Create.
+				// The message goes back to the pool before the queued removals run.
 				_message.Destroy();
 				// Queued removals are applied only for this message's ID, then dropped from the queue.
 				m_arrToUnregisterOrders.ForEach( (x)=>{
-					if (x.m_ID == _message.ID) {
+					if (x.m_ID == _msgDef.messageID) {
 						UnregisterByID(x.m_ID, x.m_handle);
 					}
 				});
-				m_arrToUnregisterOrders.RemoveAll((x) => x.m_ID == _message.ID);
+				m_arrToUnregisterOrders.RemoveAll((x) => x.m_ID == _msgDef.messageID);
 			}
 		}
 
